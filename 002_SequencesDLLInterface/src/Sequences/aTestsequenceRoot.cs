@@ -1,0 +1,11 @@
+using SequencesDLLInterface.DLLDataExchange;
+
+namespace SequencesDLLInterface.Sequences
+{
+    /// <summary>
+    /// Virtuelle Klasse einer Testsequenz, die das Testeinstiegslevel bilden soll
+    /// </summary>
+    public abstract class aTestsequenceRoot : aTestsequence
+    {
+    }
+}

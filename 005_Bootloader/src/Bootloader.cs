@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using BravilixAPI;
+namespace Bootloader
+{
+    /// <summary>
+    /// Runs on the invoking thread; marshal to the UI thread before touching controls.
+    /// </summary>
+    public delegate void dUpdateCallback(int id, string str);
+}
