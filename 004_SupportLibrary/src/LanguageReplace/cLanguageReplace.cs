@@ -32,7 +32,7 @@ namespace SupportLibrary.LanguageReplace
         /// keeps its Text, and its children are still visited. Each call creates a new
         /// ResourceManager per control.
         /// </summary>
-        public static void Replace(Control c, Type t)
+        public static void Replace(System.Windows.Forms.Control c, Type t)
         {
             if (c != null)
             {
@@ -46,7 +46,7 @@ namespace SupportLibrary.LanguageReplace
                     c.Text = resource_value;
                 }
 
-                foreach (Control control in c.Controls)
+                foreach (System.Windows.Forms.Control control in c.Controls)
                 {
                     Replace(control, t);
                 }
