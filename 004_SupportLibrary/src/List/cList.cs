@@ -52,6 +52,11 @@ namespace SupportLibrary.List
             return list;
         }
 
+        public static List<T> CreateList()
+        {
+            return new List<T>();
+        }
+
         public static List<T> CreateList(params T[] elements)
         {
             List<T> list = new List<T>();

@@ -10,6 +10,7 @@ namespace SupportLibrary.Time
             /// Values are DateTime ticks per unit, used as divisors.
             /// </summary>
             SECOND = 10000000,          // 1 Second = 10.000.000 Ticks
+            msec10 = 100000,            // 10 Milliseconds = 100.000 Ticks
             MILLISECOND = 10000,        // 1 Millisecond = 10.000 Ticks
             MICROSECOND = 10,           // 1 Microsecond = 10 Ticks
             NANOSECOND_100 = 1          // 1 Nanosecond / 100 = 1 Tick
