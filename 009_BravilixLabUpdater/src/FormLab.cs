@@ -24,6 +24,7 @@ namespace BravilixLab_Updater {
 
         public FormLab() {
             InitializeComponent();
+            AddHotkeys();
 
             List<string> firmware_name = new List<string>();
             List<int> controller_ic = new List<int>();
