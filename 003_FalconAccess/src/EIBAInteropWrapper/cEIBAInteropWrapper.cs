@@ -10,8 +10,6 @@ using System.Windows.Forms;
 
 using SupportLibrary;
 using SupportLibrary.Reflection;
-using SupportLibrary.Resource;
-using SupportLibrary.String;
 using SupportLibrary.Enum;
 
 namespace FalconAccess.EIBAInteropWrapper
