@@ -6,4 +6,9 @@ namespace Bootloader
     /// Runs on the invoking thread; marshal to the UI thread before touching controls.
     /// </summary>
     public delegate void dUpdateCallback(int id, string str);
+
+    /// <summary>
+    /// Takes the whole log text each time it changes.
+    /// </summary>
+    public delegate void dUpdate(string str);
 }

@@ -1,4 +1,5 @@
 using BravilixAPI.Global;
+using Defines = BravilixAPI.Global.Defines;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -311,7 +312,7 @@ namespace QuameRel
           int repeat_id = 0;
           int this_bootloader_action_total_percent = 0;
           int this_bootloader_progress_in_percent = 0;
-          if (!bl.IsActive(ref number_of_active_bootloader_instances, ref repeat_count_total, ref repeat_id, ref this_bootloader_progress_in_percent))
+          if (!bl.IsActive(ref number_of_active_bootloader_instances, ref repeat_id, ref this_bootloader_progress_in_percent, ref repeat_count_total))
           {
             this_bootloader_action_total_percent = 100;
           }

@@ -37,13 +37,13 @@ namespace QuameRel
 
                                 switch (flag_type)
                                 {
-                                    case "PBL": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.DeviceUnitPBL; break;
-                                    case "PBL2": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.DeviceUnitPBL2; break;
-                                    case "PBG": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.DeviceUnitPBG; break;
-                                    case "PBD": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.DeviceUnitPBD; break;
-                                    case "PBS": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.DeviceUnitPBS; break;
-                                    case "PBDongle": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.DeviceUnitPBDongle; break;
-                                    case "PBSite": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.DeviceUnitPBSite; break;
+                                    case "PBL": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.BravilixLab; break;
+                                    case "PBL2": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.BravilixLab2; break;
+                                    case "PBG": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.CalviLor; break;
+                                    case "PBD": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.BravilixDiagnostic; break;
+                                    case "PBS": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.BravilixSniffer; break;
+                                    case "PBDongle": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.BravilixDongle; break;
+                                    case "PBSite": FormGears.USE_DEVICE_TYPE = BravilixAPI.Global.Defines.eHardwareDeviceType.BravilixSite; break;
                                 }
                             }
 

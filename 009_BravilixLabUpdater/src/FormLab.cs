@@ -1,5 +1,6 @@
 using BravilixAPI;
 using BravilixAPI.Global;
+using Defines = BravilixAPI.Global.Defines;
 using Bootloader;
 using System;
 using System.Collections.Generic;
@@ -18,7 +19,7 @@ namespace BravilixLab_Updater {
         System.Windows.Forms.Timer timer;
         bool timer_valid;
         const string device_name = "BravilixLab";
-        const BravilixAPI.Global.Defines.eHardwareDeviceType device_type = Defines.eHardwareDeviceType.Lab;
+        const BravilixAPI.Global.Defines.eHardwareDeviceType device_type = Defines.eHardwareDeviceType.BravilixLab;
         bool hide_log;
         cHotKey m_hotkey;
 

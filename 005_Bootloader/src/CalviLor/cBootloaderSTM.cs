@@ -111,6 +111,13 @@ namespace Bootloader.CalviLor
 
         public dUpdate m_update;
 
+        private int m_id;
+        private dUpdateCallback m_update_callback;
+
+        public bool m_recover_only = false;
+        private bool m_power_via_dtr = true;
+        private int? m_powerup_delay_ms = null;
+
         private bool m_verify_flash_write = true;
 
         private int? m_overwrite_baudrate = null;
@@ -124,7 +131,10 @@ namespace Bootloader.CalviLor
         /// </summary>
         const int FLASH_MEMORY_BASE_ADDRESS = 0x08000000;
 
-        public cBootloaderSTM(string filename, Assembly file_embedded_assembly, int page_size, int max_num_pages, cBravilixAPI api)
+        /// <summary>
+        /// The last flag has no counterpart in this class.
+        /// </summary>
+        public void SetFirmwareParameters(string filename, Assembly file_embedded_assembly, int page_size, int max_num_pages, bool unused)
         {
             m_filename = filename;
             m_file_embedded_assembly = file_embedded_assembly;
@@ -144,6 +154,15 @@ namespace Bootloader.CalviLor
                 }
             }
             m_num_pages = 0;
+        }
+
+        /// <summary>
+        /// The id tags each log update that goes to update_callback.
+        /// </summary>
+        public cBootloaderSTM(int id, cBravilixAPI api, dUpdateCallback update_callback)
+        {
+            m_id = id;
+            m_update_callback = update_callback;
 
             if (api == null)
             {
@@ -174,7 +193,7 @@ namespace Bootloader.CalviLor
             }
         }
 
-        public bool SetConnectionParameters(cBravilixConnectionInfo connection, string pw, int? overwrite_baudrate = null, bool verify_flash_write = true)
+        public bool SetConnectionParameters(cBravilixConnectionInfo connection, string pw, int? overwrite_baudrate, bool power_via_dtr, int? powerup_delay_ms, bool verify_flash_write, bool use_trigger_with_power_cycle, bool recover_only)
         {
             // Parameters are frozen during a download so MainThread does not see them change
             // partway through.
@@ -184,6 +203,10 @@ namespace Bootloader.CalviLor
                 m_pw = pw;
                 m_overwrite_baudrate = overwrite_baudrate;
                 m_verify_flash_write = verify_flash_write;
+                m_power_via_dtr = power_via_dtr;
+                m_powerup_delay_ms = powerup_delay_ms;
+                m_use_trigger_with_power_cycle = use_trigger_with_power_cycle;
+                m_recover_only = recover_only;
                 return true;
             }
             return false;
@@ -217,6 +240,15 @@ namespace Bootloader.CalviLor
         public bool IsActive()
         {
             return m_download_active;
+        }
+
+        /// <summary>
+        /// Runs MainThread on a thread of its own; the bootloader is active as soon as this returns.
+        /// </summary>
+        public void StartBootloader()
+        {
+            m_download_active = true;
+            SupportLibrary.Threading.cThread.Create(MainThread, true).Start();
         }
 
         /// <summary>
@@ -295,8 +327,9 @@ namespace Bootloader.CalviLor
 
                         // Even parity matches the framing of the ROM bootloader's serial protocol,
                         // so other parity settings would corrupt every byte.
-                        if (m_api.ConnectToBravilixDirectMode(connection, m_pw, baudrate, Parity.Even, null, UpdateStream, true, false))
+                        if (m_api.ConnectToBravilixDirectMode(connection, m_pw, baudrate, Parity.Even, null, UpdateStream, m_power_via_dtr, false))
                         {
+                            if (m_powerup_delay_ms != null) Thread.Sleep(m_powerup_delay_ms.Value);
                             m_api.FlushQueues();
 
                             bool result = true;
@@ -514,6 +547,7 @@ namespace Bootloader.CalviLor
                                                     }
                                                     result = true;
                                                 }
+                                                result = (str == "");
                                                 AddLog(str, false);
                                             }
 
@@ -1085,6 +1119,10 @@ namespace Bootloader.CalviLor
                 // Sent asynchronously with a snapshot of the whole log. The receiver gets the full
                 // text each time, not just the new part.
                 m_update.BeginInvoke(m_logdata, null, null);
+            }
+            if (m_update_callback != null)
+            {
+                m_update_callback.BeginInvoke(m_id, m_logdata, null, null);
             }
         }
 

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using BravilixAPI.Global.Defines;
+using Defines = BravilixAPI.Global.Defines;
 
-namespace BravilixAPI.Global.Classes
+namespace BravilixAPI
 {
     /// <summary>
     /// Describes one device found on a port; all fields are readonly, so GetCopy builds a new
@@ -14,6 +17,10 @@ namespace BravilixAPI.Global.Classes
         public readonly string m_device_comport_name;
         public readonly bool m_device_comport_in_use;
         public readonly bool m_device_is_active;
+        /// <summary>
+        /// Further components of the device, each updated after this one; null for none.
+        /// </summary>
+        public List<cBravilixConnectionInfo> multichannel_connection_info = null;
 
         public cBravilixConnectionInfo(Defines.ePhysicalLayerType physical_layer_type, int host_id, eHardwareDeviceType device_type, string comport_name, bool comport_in_use, bool device_is_active)
         {
@@ -25,7 +32,7 @@ namespace BravilixAPI.Global.Classes
             m_device_is_active = device_is_active;
 
             // A CALVILOR device is always reported active, whatever device_is_active says.
-            if (m_device_type == eHardwareDeviceType.CALVILOR)
+            if (m_device_type == eHardwareDeviceType.CalviLor)
             {
                 m_device_is_active = true;
             }
@@ -43,7 +50,7 @@ namespace BravilixAPI.Global.Classes
             m_device_comport_in_use = comport_in_use;
             m_device_is_active = device_is_active;
 
-            if (m_device_type == eHardwareDeviceType.CALVILOR)
+            if (m_device_type == eHardwareDeviceType.CalviLor)
             {
                 m_device_is_active = true;
             }
@@ -57,8 +64,8 @@ namespace BravilixAPI.Global.Classes
 
         public string GetName()
         {
-            // The enum value is used directly as the index, so UNKNOWN (-1) would index out of
-            // range; BRAVILIX_UNKNOWN (0) maps to "Unknown" and BRAVILIX_LAB (1) to "BravilixLab".
+            // The enum value is used directly as the index: Unknown (0) maps to "Unknown" and
+            // BravilixLab (1) to "BravilixLab".
             return m_device_names[(int)m_device_type];
         }
 
@@ -67,20 +74,6 @@ namespace BravilixAPI.Global.Classes
             return (GetName() + " (" + m_device_comport_name + ")");
         }
 
-        /// <summary>
-        /// Values from BRAVILIX_UNKNOWN upward must stay in the same order as m_device_names, because
-        /// GetName indexes that array by the enum value.
-        /// </summary>
-        public enum eHardwareDeviceType
-        {
-            UNKNOWN = -1,
-            BRAVILIX_UNKNOWN = 0,
-            BRAVILIX_LAB = 1,
-            CALVILOR,
-            BRAVILIX_DIAGNOSTIC,
-            BRAVILIX_SNIFFER
-        }
-
-        public static readonly string[] m_device_names = { "Unknown", "BravilixLab", "CalviLor", "BravilixDiagnostic", "BravilixSniffer" };
+        public static readonly string[] m_device_names = { "Unknown", "BravilixLab", "CalviLor", "BravilixDiagnostic", "BravilixSniffer", "BravilixDongle", "BravilixSite", "BravilixLab2", "SystemCom" };
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using JalreRio.Bravilix.GearsDefines;
 
 using BravilixAPI.Global.Defines;
-using BravilixAPI.Global.Classes;
 
 namespace BravilixAPI.Global.Interfaces
 {
