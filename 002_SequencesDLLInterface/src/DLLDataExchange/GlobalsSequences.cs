@@ -158,7 +158,7 @@ namespace SequencesDLLInterface.DLLDataExchange
         /// The node is always appended, because it is freshly created and never null. The returned
         /// node's 1-based index is the new child_nodes.Count.
         /// </summary>
-        public cObjectTree CreateChildNode(object[] content)
+        public cObjectTree CreateChildNode(params object[] content)
         {
             cObjectTree node = new cObjectTree();
             node.content = content;
@@ -231,7 +231,7 @@ namespace SequencesDLLInterface.DLLDataExchange
         public static List<int[]> m_waiting_for_lamp_run_up = new List<int[]>();
         public static List<int[]> m_waiting_for_level_reached = new List<int[]>();
         public static List<int[]> m_reference_measurement_finished = new List<int[]>();
-        public static JalreRio.DALI.Constants.eAddressType m_standard_address_type = JalreRio.DALI.Constants.eAddressType.Broadcast;
+        public static JalreRio.DALI.Constants.eAddressType m_standard_address_type = JalreRio.DALI.Constants.eAddressType.BROADCAST;
         public static byte? m_standard_address_info = null;
         public static double m_standard_high_voltage = DEFAULT_HIGH_VOLTAGE;
         public static double m_standard_low_voltage = DEFAULT_LOW_VOLTAGE;

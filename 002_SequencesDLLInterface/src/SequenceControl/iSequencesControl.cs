@@ -1,4 +1,5 @@
 using JalreRio.DALI;
+using Constants = JalreRio.DALI.Constants;
 using JalreRio.Bravilix;
 using JalreRio.TimeElement;
 using SequencesDLLInterface.Sequences;
@@ -252,14 +253,14 @@ namespace SequencesDLLInterface.SequenceControl
         // first activates a {test_name}-log, then
         // Turns DUT-power (default: false) and Lamp-disconnect (default: false) and Battery-disconnect (default: false) on or off depending on the parametes,
         // activates a wait time, defined by the general variable.
-        void SetDefaultStateStart(bool power_on_dut_at_start, bool? lamp_disconnected, bool? battery_disconnected);
+        void SetDefaultStateStart(bool power_on_dut_at_start, bool? lamp_disconnected = false, bool? battery_disconnected = false);
 
         // Function: SetDefaultState --------------------------------------------------
         // Turns DUT-power (default: false) and Lamp-disconnect (default: false) and Battery-disconnect (default: false) on or off depending on the parametes,
         // activates a wait time, defined by the general variable.
         // sets log
         // If the last test for the box has not been set yet, the current log (filled by the whole test run) will be set.
-        void SetDefaultStateStop(bool power_on_dut_at_end, bool? lamp_disconnected, bool? battery_disconnected);
+        void SetDefaultStateStop(bool power_on_dut_at_end, bool? lamp_disconnected = false, bool? battery_disconnected = false);
 
         // box B95 ---------------------------------------------------------------------------------------
         // measurement -----------------------------------------------------------------------------------

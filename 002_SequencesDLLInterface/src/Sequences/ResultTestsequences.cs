@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using JalreRio.DALI;
+using Constants = JalreRio.DALI.Constants;
 using JalreRio.Bravilix;
 using JalreRio.Bravilix.GearsDefines;
 

@@ -1,5 +1,6 @@
 using System;
 using JalreRio.Tag;
+using Defines = JalreRio.Tag.Defines;
 using Numbers = SupportLibrary.Numbers.cNumbers;
 using EnumHelper = SupportLibrary.Enum.cEnum;
 
