@@ -318,7 +318,7 @@ namespace JalreRio
                             // The part and segment must both match, so a tag from another segment
                             // with the same variable index is never decoded with this table.
                             if (data_type != null &&
-                                data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209 &&
+                                data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209 &&
                                 data_type.m_segment == cDeviceTypes__209.cInternal.m_segment_id)
                             {
                                 // The int overload falls back to UNKNOWN. UNKNOWN has no case, so
@@ -444,7 +444,7 @@ namespace JalreRio
                     public static List<Type> GetValueTypes(cGearDataType data_type)
                     {
                         if (data_type != null &&
-                            data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__GENERAL &&
+                            data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__GENERAL &&
                             data_type.m_segment == cInternal.m_segment_id)
                         {
                             // cInternal runs the same checks again, so its result is the same
@@ -482,7 +482,7 @@ namespace JalreRio
                         public static List<Type> GetValueTypes(cGearDataType data_type)
                         {
                             if (data_type != null &&
-                                data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__GENERAL &&
+                                data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__GENERAL &&
                                 data_type.m_segment == cInternal.m_segment_id)
                             {
                                 switch (cEnum.GetEnum<eVariables>((int)data_type.m_variable_index, eVariables.UNKNOWN))
@@ -651,7 +651,7 @@ namespace JalreRio
                         // Only the part is checked here. The segment is checked by the switch, and
                         // the variable is checked inside each bank or block lookup.
                         if (data_type != null &&
-                            data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
+                            data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
                         {
                             // Case labels must be constants, which is why every segment id is a
                             // const byte. Two blocks sharing an id would not compile.

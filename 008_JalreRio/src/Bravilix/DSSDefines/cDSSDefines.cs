@@ -1,5 +1,5 @@
 using System;
-using static JalreRio.Bravilix.Defines.cGearDataEnums;
+using static JalreRio.Bravilix.Defines.cGearDataEnumsOld;
 using SA = SupportLibrary.Numbers.cNumbers;
 
 

@@ -41,7 +41,7 @@ namespace JalreRio.Bravilix.Defines
                 cGearDataType data_type = cGearDataType.FromBytes(list, false);
 
                 //get list of value types for specific gear data type
-                List<System.Type> value_types = cGearDataEnums.GetValueTypes(data_type);
+                List<System.Type> value_types = cGearDataEnumsOld.GetValueTypes(data_type);
                 if (value_types != null)
                 {
                     //check we have enough data to process all values
@@ -95,7 +95,7 @@ namespace JalreRio.Bravilix.Defines
                 }
 
                 //get list of value types for specific gear data type
-                List<System.Type> value_types = cGearDataEnums.GetValueTypes(data_type);
+                List<System.Type> value_types = cGearDataEnumsOld.GetValueTypes(data_type);
                 if (value_types != null)
                 {
                     //check we have enough data to process all values
@@ -133,7 +133,7 @@ namespace JalreRio.Bravilix.Defines
             {
                 //create gear data structure and get value types
                 cGearData gear_data = new cGearData(variable.m_data_type, null);
-                List<System.Type> value_types = cGearDataEnums.GetValueTypes(gear_data.m_data_type);
+                List<System.Type> value_types = cGearDataEnumsOld.GetValueTypes(gear_data.m_data_type);
 
                 // A null value list never reaches the count check below, so the branch that tests
                 // for zero value types can never run.

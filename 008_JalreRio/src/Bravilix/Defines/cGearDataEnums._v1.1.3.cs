@@ -313,7 +313,7 @@ namespace JalreRio.Bravilix.Defines
                     // because no empty list is returned for an unmatched tag.
                     if (
                         data_type != null &&
-                        data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA &&
+                        data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA &&
                         data_type.m_segment == cSharedMemoryBlock6.m_segment_id)
                     {
                         // The variable index is turned back into an eVariables value through

@@ -513,7 +513,7 @@ namespace JalreRio.Bravilix.Defines
                     {
                         // The part and the segment must both match. A data type from bank 1
                         // (segment 1) with the same variable index is rejected here.
-                        if (data_type.m_part     == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA && 
+                        if (data_type.m_part     == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA && 
                             data_type.m_segment  == m_segment_id)
                         {
                             // The index is converted to int and mapped back to a member. An index

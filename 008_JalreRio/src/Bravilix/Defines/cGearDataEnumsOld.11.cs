@@ -4,14 +4,9 @@ using System.Reflection;
 
 using Microsoft.Win32;
 
-using SupportLibrary.Binary;
-using SupportLibrary.Converters;
-using SupportLibrary.Conversion;
 using SupportLibrary.Enum;
 using SupportLibrary.File;
 using SupportLibrary.List;
-using SupportLibrary.Path;
-using SupportLibrary.Struct;
 namespace JalreRio.Bravilix.Defines
 {
     public static partial class cGearDataEnumsOld
@@ -390,7 +385,7 @@ namespace JalreRio.Bravilix.Defines
                     // Null is returned for anything outside this block. That covers a null data
                     // type, a different part, or a segment other than 0x03. Callers must treat
                     // null as "not handled here" rather than as an empty type list.
-                    if ((data_type == null) || (data_type.m_part != cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA) || (data_type.m_segment != m_segment_id))
+                    if ((data_type == null) || (data_type.m_part != cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA) || (data_type.m_segment != m_segment_id))
                         return null;
 
                     // The variable index stored in the data type is mapped back to eVariables

@@ -294,7 +294,7 @@ namespace JalreRio.Bravilix.Defines
 					// The checks are short-circuited left to right, so the null test must stay
 					// first to avoid dereferencing a null data_type.
 					if ((data_type != null)
-					&&(data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
+					&&(data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
 					&&(data_type.m_segment == 4)) 
 					{
 						// Indices that do not resolve fall back to UNKNOWN, which has no case, so

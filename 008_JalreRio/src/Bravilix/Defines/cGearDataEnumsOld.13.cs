@@ -336,7 +336,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     // A null data type is rejected here before any field is read, so callers get
                     // null rather than an exception.
-                    if (data_type != null && data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
+                    if (data_type != null && data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
                     {
                         // Block 1 uses segment 4 and block 2 uses segment 5, so this check keeps
                         // the two enums, which share the same numbers, from being mixed up.

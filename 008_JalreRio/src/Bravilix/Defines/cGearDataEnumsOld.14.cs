@@ -4,10 +4,8 @@ using System.Reflection;
 
 using JalreRio.Bravilix.Defines;
 using static JalreRio.Bravilix.Defines.ePacket;
-using static JalreRio.Bravilix.Defines.cGearDataEnums;
+using static JalreRio.Bravilix.Defines.cGearDataEnumsOld;
 
-using SupportLibrary.Attributes;
-using SupportLibrary.Conversions;
 using SupportLibrary.Enum;
 
 
@@ -363,7 +361,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     // The null check must come first, because the other tests dereference
                     // data_type.
-                    if((data_type != null) && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA) && (data_type.m_segment == m_segment_id))
+                    if((data_type != null) && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA) && (data_type.m_segment == m_segment_id))
                     {
                         // The stored index is converted back to the enum with UNKNOWN as the
                         // fallback, so an unrecognized index ends in the final return null.
@@ -372,7 +370,7 @@ namespace JalreRio.Bravilix.Defines
                             // The whole-block variable is 32 consecutive cUChar values. This count
                             // must match the 32 iterations in the MEMORY constructor.
                             case eVariables.MEMORY:
-                                return SupportLibrary.List.cList<Type>.CreateList(new SupportLibrary.List.cList<Type>.sElement(32, typeof(SupportLibrary.Conversions.cUChar)));
+                                return SupportLibrary.List.cList<Type>.CreateList(new SupportLibrary.List.cList<Type>.sElement(32, typeof(cUChar)));
 
                             // Every single-slot variable is one cUChar, which matches the single
                             // byte each MEMORY_VALUEn constructor stores.
@@ -408,7 +406,7 @@ namespace JalreRio.Bravilix.Defines
                             case eVariables.MEMORY_VALUE29:
                             case eVariables.MEMORY_VALUE30:
                             case eVariables.MEMORY_VALUE31:
-                                return SupportLibrary.List.cList<Type>.CreateList(typeof(SupportLibrary.Conversions.cUChar));
+                                return SupportLibrary.List.cList<Type>.CreateList(typeof(cUChar));
                         }
                     }
 

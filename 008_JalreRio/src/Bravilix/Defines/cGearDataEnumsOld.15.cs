@@ -527,7 +527,7 @@ namespace JalreRio.Bravilix.Defines
                 public static List<Type> GetValueTypes(cGearDataType data_type)
                 {
                     // The null check must come first, since the part is read from data_type.
-                    if (data_type != null && data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
+                    if (data_type != null && data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
                     {
                         // Only segment 7 is handled in this block. Segment 6 items fall through to
                         // null.

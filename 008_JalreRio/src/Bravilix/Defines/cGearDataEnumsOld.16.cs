@@ -284,7 +284,7 @@ namespace JalreRio.Bravilix.Defines
                     // Only a descriptor for this part and for segment 0x8 is answered; a null
                     // descriptor, another part or another segment returns null, so a caller can
                     // try each block in turn.
-                    if (data_type != null && data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA && data_type.m_segment == m_segment_id)
+                    if (data_type != null && data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA && data_type.m_segment == m_segment_id)
                     {
                         // The raw index is mapped back to eVariables; any index outside
                         // 0x0000..0x0020 becomes UNKNOWN, falls to the default branch and yields

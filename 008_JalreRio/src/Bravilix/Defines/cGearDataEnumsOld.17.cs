@@ -327,7 +327,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     // All three checks must pass. A key from another part or segment that happens
                     // to share an index must not get this block's layout.
-                    if ( (data_type is not null) && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA) && (data_type.m_segment == m_segment_id) )
+                    if ( (data_type is not null) && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA) && (data_type.m_segment == m_segment_id) )
                     {
                         // An index that is not a defined eVariables value falls back to UNKNOWN.
                         // No case handles UNKNOWN, so it ends at the null return.

@@ -8,7 +8,7 @@ namespace JalreRio.Bravilix.Defines
     /// Groups the numeric codes that identify gear data items by specification part, shared memory
     /// block slot and typed value class.
     /// </summary>
-    public static class cGearDataEnumsOld
+    public static partial class cGearDataEnumsOld
     {
         /// <summary>
         /// Part codes are written as byte values, but UNKNOWN is 0xFFFF, so the underlying type
@@ -45,14 +45,14 @@ namespace JalreRio.Bravilix.Defines
         /// Holds the slot numbers and value classes for the memory data part,
         /// PART_102_MEMBANKS__MEMORY_DATA.
         /// </summary>
-        public static class c102_MEMBANKS__MEMORY_DATA
+        public static partial class c102_MEMBANKS__MEMORY_DATA
         {
             #region 19.6.5.1 Memory Address Range: [0x10 - 0x1F]
             /// <summary>
             /// The slots here are numbered from 0x00 upward, while the section title gives the
             /// range 0x10 to 0x1F, so a slot number is not the same as that address.
             /// </summary>
-            public static class cSharedMemoryBlock7
+            public static partial class cSharedMemoryBlock7
             {
                 /// <summary>
                 /// The value classes below find their slot by matching their own class name against
@@ -110,7 +110,7 @@ namespace JalreRio.Bravilix.Defines
                 /// This class has no constructor taking a value, so it cannot be built with a byte
                 /// the way its siblings are.
                 /// </summary>
-                public class MEMORY_VALUE23 : aGearDataValue
+                public partial class MEMORY_VALUE23 : aGearDataValue
                 {
                     /// <summary>
                     /// The name lookup runs once, in the static initializer, where

@@ -11,7 +11,7 @@ namespace JalreRio.Bravilix.Defines {
     public static partial class cGearDataEnumsOld {
         public static partial class c101_102__GENERAL {
             public static partial class cInternal101 {
-                public partial class GEAR_BIT_TIMING_17 : JalreRio.aGearDataValue {
+                public partial class GEAR_BIT_TIMING_17 : aGearDataValue {
                     /// <summary>
                     /// Runs inside the static constructor, so GetCurrentMethod().DeclaringType is
                     /// this nested class. Its name is looked up as an eVariables member, so the
@@ -25,7 +25,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cInternal101.eVariables.UNKNOWN));
                 }
-                public class GEAR_BIT_TIMING_18 : JalreRio.aGearDataValue {
+                public class GEAR_BIT_TIMING_18 : aGearDataValue {
                     /// <summary>
                     /// A bit timing value is limited to one byte, 0 to 255.
                     /// </summary>
@@ -43,7 +43,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cInternal101.eVariables.UNKNOWN));
                 }
-                public class GEAR_BIT_TIMING_19 : JalreRio.aGearDataValue {
+                public class GEAR_BIT_TIMING_19 : aGearDataValue {
                     public GEAR_BIT_TIMING_19(byte time) {
                         m_data_type = _data_type;
                         m_values.Add(time);
@@ -54,7 +54,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cInternal101.eVariables.UNKNOWN));
                 }
-                public class GEAR_BIT_TIMING_20 : JalreRio.aGearDataValue {
+                public class GEAR_BIT_TIMING_20 : aGearDataValue {
                     public GEAR_BIT_TIMING_20(byte time) {
                         m_data_type = _data_type;
                         m_values.Add(time);
@@ -65,7 +65,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cInternal101.eVariables.UNKNOWN));
                 }
-                public class GEAR_BIT_TIMING_21 : JalreRio.aGearDataValue {
+                public class GEAR_BIT_TIMING_21 : aGearDataValue {
                     public GEAR_BIT_TIMING_21(byte time) {
                         m_data_type = _data_type;
                         m_values.Add(time);
@@ -76,7 +76,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cInternal101.eVariables.UNKNOWN));
                 }
-                public class MIN_GEAR_ANSWER_DELAY : JalreRio.aGearDataValue {
+                public class MIN_GEAR_ANSWER_DELAY : aGearDataValue {
                     /// <summary>
                     /// Time is in microseconds as a ushort, so the range is 0 to 65535 us.
                     /// </summary>
@@ -90,7 +90,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cInternal101.eVariables.UNKNOWN));
                 }
-                public class MAX_GEAR_ANSWER_DELAY : JalreRio.aGearDataValue {
+                public class MAX_GEAR_ANSWER_DELAY : aGearDataValue {
                     /// <summary>
                     /// Same microsecond unit and ushort range as MIN_GEAR_ANSWER_DELAY.
                     /// </summary>
@@ -104,7 +104,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cInternal101.eVariables.UNKNOWN));
                 }
-                public class DALI_BUS_CONNECTED : JalreRio.aGearDataValue {
+                public class DALI_BUS_CONNECTED : aGearDataValue {
                     /// <summary>
                     /// Stores a single bool as the only value.
                     /// </summary>
@@ -121,7 +121,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// <summary>
                 /// The mains state is stored as a single bool value.
                 /// </summary>
-                public class GEAR_MAINS_CONNECTED : JalreRio.aGearDataValue {
+                public class GEAR_MAINS_CONNECTED : aGearDataValue {
                     public GEAR_MAINS_CONNECTED(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -168,7 +168,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public enum eVariables {
                     // MUST begin with 0, since it represents the array index (for a list) of the variables/values described here
-                    UNKNOWN = cGearDataEnums.U16_MAX,
+                    UNKNOWN = cGearDataEnumsOld.U16_MAX,
                     MEMORY = 0,
                     GEAR_MODUS,
                     DEVICE_TYPE_MODUS_201,
@@ -245,7 +245,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public const byte m_segment_id = 1;
 
-                public class MEMORY : JalreRio.aGearDataValue {
+                public class MEMORY : aGearDataValue {
                     /// <summary>
                     /// Takes exactly the first element of v, cast to bool?. A null element is
                     /// stored as null, and extra elements are ignored.
@@ -269,7 +269,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cStatus101.eVariables.UNKNOWN));
                 }
-                public class GEAR_POWERED : JalreRio.aGearDataValue {
+                public class GEAR_POWERED : aGearDataValue {
                     /// <summary>
                     /// Holds one bool and matches the single cBool reported for GEAR_POWERED.
                     /// </summary>
@@ -290,7 +290,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public enum eVariables {
                     // MUST begin with 0, since it represents the array index (for a list) of the variables/values described here
-                    UNKNOWN = cGearDataEnums.U16_MAX,
+                    UNKNOWN = cGearDataEnumsOld.U16_MAX,
                     MEMORY = 0,
                     GEAR_POWERED
                 }
@@ -311,7 +311,7 @@ namespace JalreRio.Bravilix.Defines {
             /// </summary>
             public static List<Type> GetValueTypes(cGearDataType data_type) {
                 if (data_type != null) {
-                    if (data_type.m_part == cGearDataEnums.ePartSelection.PART_101_102__CONTROL_GEAR) {
+                    if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_101_102__CONTROL_GEAR) {
                         switch (data_type.m_segment) {
                             case cROM.m_segment_id    :
                                 return cROM.GetValueTypes(data_type);
@@ -336,7 +336,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public static List<Type> GetValueTypes(cGearDataType data_type) {
                     if (data_type != null) {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_101_102__CONTROL_GEAR) {
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_101_102__CONTROL_GEAR) {
                             if (data_type.m_segment == 0) {
                                 switch (cEnum.GetEnum<eVariables>(data_type.m_variable_index, eVariables.UNKNOWN)) {
                                     case eVariables.MEMORY:
@@ -364,7 +364,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public const byte m_segment_id = 0;
 
-                public class MEMORY : JalreRio.aGearDataValue {
+                public class MEMORY : aGearDataValue {
                     /// <summary>
                     /// Takes the first three elements of v as byte?. The count 3 must equal the
                     /// sElement count in cROM.GetValueTypes.
@@ -391,7 +391,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// <summary>
                 /// Holds one byte, matching the single cUChar reported for VERSION_NUMBER.
                 /// </summary>
-                public class VERSION_NUMBER : JalreRio.aGearDataValue {
+                public class VERSION_NUMBER : aGearDataValue {
                     public VERSION_NUMBER(byte v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -402,7 +402,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cROM.eVariables.UNKNOWN));
                 }
-                public class DEVICE_TYPE : JalreRio.aGearDataValue {
+                public class DEVICE_TYPE : aGearDataValue {
                     public DEVICE_TYPE(byte v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -413,7 +413,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cROM.eVariables.UNKNOWN));
                 }
-                public class PHYSICAL_MINIMUM_LEVEL : JalreRio.aGearDataValue {
+                public class PHYSICAL_MINIMUM_LEVEL : aGearDataValue {
                     public PHYSICAL_MINIMUM_LEVEL(byte v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -430,7 +430,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public enum eVariables {
                     // MUST begin with 0, since it represents the array index (for a list) of the variables/values described here
-                    UNKNOWN = cGearDataEnums.U16_MAX,
+                    UNKNOWN = cGearDataEnumsOld.U16_MAX,
                     MEMORY = 0,
                     VERSION_NUMBER,
                     DEVICE_TYPE,
@@ -440,7 +440,7 @@ namespace JalreRio.Bravilix.Defines {
             public static class cStatus {
                 public static List<Type> GetValueTypes(cGearDataType data_type) {
                     if (data_type != null) {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_101_102__CONTROL_GEAR) {
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_101_102__CONTROL_GEAR) {
                             if (data_type.m_segment == cStatus.m_segment_id) {
                                 // Unknown indexes resolve to UNKNOWN and return null.
                                 switch (cEnum.GetEnum<eVariables>(data_type.m_variable_index, eVariables.UNKNOWN)) {
@@ -473,7 +473,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public const byte m_segment_id = 1;
 
-                public class MEMORY : JalreRio.aGearDataValue {
+                public class MEMORY : aGearDataValue {
                     /// <summary>
                     /// Takes the first eight elements as bool?, one per status flag. The count must
                     /// equal the sElement count of 8 in cStatus.GetValueTypes.
@@ -499,7 +499,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// <summary>
                 /// Each status flag class holds exactly one bool.
                 /// </summary>
-                public class GEAR_ERROR : JalreRio.aGearDataValue {
+                public class GEAR_ERROR : aGearDataValue {
                     public GEAR_ERROR(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -510,7 +510,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cStatus.eVariables.UNKNOWN));
                 }
-                public class LAMP_FAILURE : JalreRio.aGearDataValue {
+                public class LAMP_FAILURE : aGearDataValue {
                     public LAMP_FAILURE(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -521,7 +521,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cStatus.eVariables.UNKNOWN));
                 }
-                public class LIMIT_ERROR : JalreRio.aGearDataValue {
+                public class LIMIT_ERROR : aGearDataValue {
                     public LIMIT_ERROR(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -532,7 +532,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cStatus.eVariables.UNKNOWN));
                 }
-                public class FADE_IN_PROGRESS : JalreRio.aGearDataValue {
+                public class FADE_IN_PROGRESS : aGearDataValue {
                     public FADE_IN_PROGRESS(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -543,7 +543,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cStatus.eVariables.UNKNOWN));
                 }
-                public class POWER_FAILURE : JalreRio.aGearDataValue {
+                public class POWER_FAILURE : aGearDataValue {
                     public POWER_FAILURE(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -554,7 +554,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cStatus.eVariables.UNKNOWN));
                 }
-                public class DAPC_SEQUENCE_ACTIVE : JalreRio.aGearDataValue {
+                public class DAPC_SEQUENCE_ACTIVE : aGearDataValue {
                     public DAPC_SEQUENCE_ACTIVE(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -565,7 +565,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cStatus.eVariables.UNKNOWN));
                 }
-                public class INITIALIZATION_ACTIVE : JalreRio.aGearDataValue {
+                public class INITIALIZATION_ACTIVE : aGearDataValue {
                     public INITIALIZATION_ACTIVE(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -576,7 +576,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cStatus.eVariables.UNKNOWN));
                 }
-                public class PHYSICAL_SELECTED : JalreRio.aGearDataValue {
+                public class PHYSICAL_SELECTED : aGearDataValue {
                     public PHYSICAL_SELECTED(bool v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -593,7 +593,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public enum eVariables {
                     // MUST begin with 0, since it represents the array index (for a list) of the variables/values described here
-                    UNKNOWN = cGearDataEnums.U16_MAX,
+                    UNKNOWN = cGearDataEnumsOld.U16_MAX,
                     MEMORY = 0,
                     GEAR_ERROR,
                     LAMP_FAILURE,
@@ -608,7 +608,7 @@ namespace JalreRio.Bravilix.Defines {
             public static class cLevel {
                 public static List<Type> GetValueTypes(cGearDataType data_type) {
                     if (data_type != null) {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_101_102__CONTROL_GEAR) {
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_101_102__CONTROL_GEAR) {
                             if (data_type.m_segment == cLevel.m_segment_id) {
                                 switch (cEnum.GetEnum<eVariables>(data_type.m_variable_index, eVariables.UNKNOWN)) {
                                     case eVariables.MEMORY:
@@ -632,7 +632,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public const byte m_segment_id = 2;
 
-                public class MEMORY : JalreRio.aGearDataValue {
+                public class MEMORY : aGearDataValue {
                     /// <summary>
                     /// Takes the first two elements as byte?. The count must equal the sElement
                     /// count of 2 in cLevel.GetValueTypes.
@@ -658,7 +658,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// <summary>
                 /// Holds one byte, matching the single cUChar for this level.
                 /// </summary>
-                public class MOST_RECENT_ARC_POWER_LEVEL : JalreRio.aGearDataValue {
+                public class MOST_RECENT_ARC_POWER_LEVEL : aGearDataValue {
                     public MOST_RECENT_ARC_POWER_LEVEL(byte v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -669,7 +669,7 @@ namespace JalreRio.Bravilix.Defines {
                             false,
                             cLevel.eVariables.UNKNOWN));
                 }
-                public class ARC_POWER_LEVEL : JalreRio.aGearDataValue {
+                public class ARC_POWER_LEVEL : aGearDataValue {
                     public ARC_POWER_LEVEL(byte v) {
                         m_data_type = _data_type;
                         m_values.Add(v);
@@ -686,7 +686,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public enum eVariables {
                     // MUST begin with 0, since it represents the array index (for a list) of the variables/values described here
-                    UNKNOWN = cGearDataEnums.U16_MAX,
+                    UNKNOWN = cGearDataEnumsOld.U16_MAX,
                     MEMORY = 0,
                     MOST_RECENT_ARC_POWER_LEVEL,
                     ARC_POWER_LEVEL
@@ -699,7 +699,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public static List<Type> GetValueTypes(cGearDataType data_type) {
                     if (data_type != null) {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_101_102__CONTROL_GEAR) {
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_101_102__CONTROL_GEAR) {
                             if (data_type.m_segment == cRAM.m_segment_id) {
                                 switch (cEnum.GetEnum<eVariables>(data_type.m_variable_index, eVariables.UNKNOWN)) {
                                     case eVariables.MEMORY:

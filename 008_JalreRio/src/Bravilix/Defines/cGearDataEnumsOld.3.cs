@@ -224,7 +224,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     // The part and segment are checked before the index, because the same index
                     // means a different variable in other segments.
-                    if ((data_type == null) || (data_type.m_part != cGearDataEnums.ePartSelection.PART_101_102__CONTROL_GEAR) || (data_type.m_segment != m_segment_id))
+                    if ((data_type == null) || (data_type.m_part != cGearDataEnumsOld.ePartSelection.PART_101_102__CONTROL_GEAR) || (data_type.m_segment != m_segment_id))
                     {
                         return null;
                     }
@@ -699,7 +699,7 @@ namespace JalreRio.Bravilix.Defines
             {
                 // Only the ROM segment exists for this device type, so any other segment returns
                 // null before delegation.
-                if ((data_type == null) || (data_type.m_part != cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__201) || (data_type.m_segment != cROM.m_segment_id))
+                if ((data_type == null) || (data_type.m_part != cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__201) || (data_type.m_segment != cROM.m_segment_id))
                 {
                     return null;
                 }
@@ -722,7 +722,7 @@ namespace JalreRio.Bravilix.Defines
 
                 public static List<Type> GetValueTypes(cGearDataType data_type)
                 {
-                    if ((data_type == null) || (data_type.m_part != cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__201) || (data_type.m_segment != m_segment_id))
+                    if ((data_type == null) || (data_type.m_part != cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__201) || (data_type.m_segment != m_segment_id))
                     {
                         return null;
                     }

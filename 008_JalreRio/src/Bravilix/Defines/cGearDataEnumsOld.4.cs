@@ -63,7 +63,7 @@ namespace JalreRio.Bravilix.Defines
             {
                 if (data_type != null)
                 {
-                    if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__202)
+                    if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__202)
                     {
                         switch (data_type.m_segment)
                         {
@@ -94,7 +94,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     if (data_type != null)
                     {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__202)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__202)
                         {
                             if (data_type.m_segment == m_segment_id)
                             {
@@ -335,7 +335,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     if (data_type != null)
                     {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__202)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__202)
                         {
                             if (data_type.m_segment == m_segment_id)
                             {

@@ -315,7 +315,7 @@ namespace JalreRio.Bravilix.Defines
                     {
                         // Both the part and the segment must match. The same index numbers are
                         // reused by other segments with different types.
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__202
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__202
                             && data_type.m_segment == m_segment_id)
                         {
                             // An index that no enum member matches maps to UNKNOWN. No case
@@ -592,7 +592,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     if (data_type != null)
                     {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__202
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__202
                             && data_type.m_segment == m_segment_id)
                         {
                             // An unknown index becomes UNKNOWN and falls through to null.

@@ -26,7 +26,7 @@ namespace JalreRio.Bravilix.Defines
             {
                 // A null descriptor, or one from another part, falls through and returns null. The
                 // same happens for a segment number with no case here.
-                if ((data_type != null) && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__207))
+                if ((data_type != null) && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__207))
                     switch (data_type.m_segment)
                     {
                         case cROM.m_segment_id: return cROM.GetValueTypes(data_type);
@@ -54,7 +54,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     // Repeats the part and segment check so a direct call with a descriptor for
                     // another segment returns null instead of a wrong layout.
-                    if ((data_type != null) && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__207) && (data_type.m_segment == cROM.m_segment_id))
+                    if ((data_type != null) && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__207) && (data_type.m_segment == cROM.m_segment_id))
                         switch (SupportLibrary.Enum.cEnum.GetEnum(data_type.m_variable_index, eVariables.UNKNOWN))
                         {
                             // The block layout is 3 byte fields followed by 24 flags, 27 entries
@@ -565,7 +565,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     // Same part and segment check as the read-only segment. A mismatch returns
                     // null.
-                    if ((data_type != null) && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__207) && (data_type.m_segment == cRAM.m_segment_id))
+                    if ((data_type != null) && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__207) && (data_type.m_segment == cRAM.m_segment_id))
                     {
                         // The index is converted once and tested by value below. An unknown index
                         // becomes UNKNOWN and ends up returning null.

@@ -202,7 +202,7 @@ namespace JalreRio.Bravilix.Defines
                     {
                         // The data address must belong to device type 209 before the segment
                         // number means anything. Segment ids are only unique within a part.
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
                         {
                             // Segment 1 is shared by every value class below through m_segment_id,
                             // so changing the constant moves all of them together.
@@ -434,7 +434,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     if (data_type != null)
                     {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
                         {
                             if (data_type.m_segment == m_segment_id)
                             {
@@ -565,7 +565,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     if (data_type != null)
                     {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
                         {
                             if (data_type.m_segment == m_segment_id)
                             {
@@ -671,7 +671,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     if (data_type != null)
                     {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
                         {
                             if (data_type.m_segment == m_segment_id)
                             {
@@ -776,7 +776,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     if (data_type != null)
                     {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
                         {
                             if (data_type.m_segment == m_segment_id)
                             {

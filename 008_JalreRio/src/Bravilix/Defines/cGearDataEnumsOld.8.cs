@@ -90,7 +90,7 @@ namespace JalreRio.Bravilix.Defines
           // after the owning segment is confirmed. The same index numbers are reused in every
           // segment.
           if ((data_type != null)
-            && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+            && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
             && (data_type.m_segment == (byte)eSegments.IDX_6))
           {
             // Indices that are not defined in eVariables, such as 5 or above, map to UNKNOWN.
@@ -241,7 +241,7 @@ namespace JalreRio.Bravilix.Defines
         public static List<Type> GetValueTypes(cGearDataType data_type)
         {
           if ((data_type != null)
-            && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+            && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
             && (data_type.m_segment == (byte)eSegments.IDX_7))
           {
             switch (SupportLibrary.Enum.cEnum.GetEnum<cNVMScenes8_11.eVariables>(data_type.m_variable_index, eVariables.UNKNOWN))
@@ -368,7 +368,7 @@ namespace JalreRio.Bravilix.Defines
         public static List<Type> GetValueTypes(cGearDataType data_type)
         {
           if ((data_type != null)
-            && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+            && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
             && (data_type.m_segment == (byte)eSegments.IDX_8))
           {
             switch (SupportLibrary.Enum.cEnum.GetEnum<cNVMScenes12_15.eVariables>(data_type.m_variable_index, eVariables.UNKNOWN))
@@ -503,7 +503,7 @@ namespace JalreRio.Bravilix.Defines
         public static List<Type> GetValueTypes(cGearDataType data_type)
         {
           if ((data_type != null)
-            && (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209)
+            && (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209)
             && (data_type.m_segment == (byte)eSegments.IDX_9))
           {
             switch (SupportLibrary.Enum.cEnum.GetEnum<cNVMLimits.eVariables>(data_type.m_variable_index, eVariables.UNKNOWN))

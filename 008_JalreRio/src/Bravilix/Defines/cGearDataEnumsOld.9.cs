@@ -78,7 +78,7 @@ namespace JalreRio.Bravilix.Defines
                     if (data_type != null)
                     {
                         // A tag from any other part is not described by this bank.
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
                         {
                             // Only segment 0 is answered here. Segment 1 is matched by
                             // cBank1.GetValueTypes.
@@ -797,7 +797,7 @@ namespace JalreRio.Bravilix.Defines
                 {
                     if (data_type != null)
                     {
-                        if (data_type.m_part == cGearDataEnums.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_MEMBANKS__MEMORY_DATA)
                         {
                             // Bank1 answers only segment 1. Segment 0 is matched by
                             // cBank0.GetValueTypes.

@@ -205,7 +205,7 @@ namespace JalreRio.Bravilix.Defines
                 /// </summary>
                 public static List<Type> GetValueTypes(cGearDataType data_type)
                 {
-                    if( data_type != null && data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__207 && data_type.m_segment == cGearDataEnumsOld.cDeviceTypes__207.cNVM.m_segment_id ) {
+                    if( data_type != null && data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__207 && data_type.m_segment == cGearDataEnumsOld.cDeviceTypes__207.cNVM.m_segment_id ) {
                         // An index outside eVariables maps to UNKNOWN, which matches no case and
                         // so falls through to null.
                         switch( cEnum.GetEnum<eVariables>( (int)data_type.m_variable_index, eVariables.UNKNOWN ) ) {
@@ -332,7 +332,7 @@ namespace JalreRio.Bravilix.Defines
                 /// </summary>
                 public static List<Type> GetValueTypes(cGearDataType data_type)
                 {
-                    if( data_type != null && data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__207 && data_type.m_segment == cGearDataEnumsOld.cDeviceTypes__207.cInternal.m_segment_id ) {
+                    if( data_type != null && data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__207 && data_type.m_segment == cGearDataEnumsOld.cDeviceTypes__207.cInternal.m_segment_id ) {
                         switch( cEnum.GetEnum<eVariables>( (int)data_type.m_variable_index, eVariables.UNKNOWN ) ) {
                             case cGearDataEnumsOld.cDeviceTypes__207.cInternal.eVariables.MEMORY:
                                 // The order bool, ushort, bool matches the MEMORY constructor

@@ -23,7 +23,7 @@ namespace JalreRio.Bravilix.Defines
             /// </summary>
             public static List<Type> GetValueTypes(cGearDataType data_type)
             {
-                if( data_type != null && data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209 ) {
+                if( data_type != null && data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209 ) {
                     // Segments 1 to 10 are matched by literal numbers. They must stay equal to
                     // each segment class's m_segment_id, or the lookup reaches the wrong segment
                     // and returns null.
@@ -51,7 +51,7 @@ namespace JalreRio.Bravilix.Defines
 
                 public static List<Type> GetValueTypes(cGearDataType data_type)
                 {
-                    if( data_type != null && data_type.m_part == cGearDataEnums.ePartSelection.PART_102_DEVICE_TYPES__209 && data_type.m_segment == cGearDataEnumsOld.cDeviceTypes__209.cROM.m_segment_id ) {
+                    if( data_type != null && data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_102_DEVICE_TYPES__209 && data_type.m_segment == cGearDataEnumsOld.cDeviceTypes__209.cROM.m_segment_id ) {
                         switch( cEnum.GetEnum<eVariables>( (int)data_type.m_variable_index, eVariables.UNKNOWN ) ) {
                             case cGearDataEnumsOld.cDeviceTypes__209.cROM.eVariables.MEMORY:
                                 // The layouts 1, 9 and 2 mirror the MEMORY constructor's three

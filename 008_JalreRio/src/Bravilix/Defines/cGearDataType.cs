@@ -4,11 +4,11 @@ namespace JalreRio.Bravilix.Defines {
     /// little-endian 16-bit variable index.
     /// </summary>
     public class cGearDataType : aBravilixDataType {
-        public cGearDataEnums.ePartSelection m_part;
+        public cGearDataEnumsOld.ePartSelection m_part;
         public byte m_segment;
         public ushort m_variable_index;
 
-        public cGearDataType(cGearDataEnums.ePartSelection part, byte segment, ushort variable_index) {
+        public cGearDataType(cGearDataEnumsOld.ePartSelection part, byte segment, ushort variable_index) {
             m_part = part;
             m_segment = segment;
             m_variable_index = variable_index;
@@ -26,8 +26,8 @@ namespace JalreRio.Bravilix.Defines {
             ushort variable_index = (ushort)(list[3] << 8 | list[2]);
             // Part and segment decoding is left to cGearDataEnums; the encoder below puts the part
             // in the low 12 bits and the segment in the top 4, and the two must stay matched.
-            cGearDataEnums.ePartSelection part = cGearDataEnums.GetPart(header);
-            byte segment = cGearDataEnums.GetSegment(header);
+            cGearDataEnumsOld.ePartSelection part = cGearDataEnumsOld.GetPart(header);
+            byte segment = cGearDataEnumsOld.GetSegment(header);
             if (remove_data) {
                 list.RemoveRange(0, GetMinLength());
             }
@@ -45,13 +45,13 @@ namespace JalreRio.Bravilix.Defines {
                     }
                     // An invalid selector reads as UNKNOWN part, segment 0, index 0, and all four
                     // bytes are still consumed.
-                    return new cGearDataType(cGearDataEnums.ePartSelection.UNKNOWN, 0, 0) { valid = false };
+                    return new cGearDataType(cGearDataEnumsOld.ePartSelection.UNKNOWN, 0, 0) { valid = false };
                 }
             }
             ushort header = (ushort)(list[1].Value << 8 | list[0].Value);
             ushort variable_index = (ushort)(list[3].Value << 8 | list[2].Value);
-            cGearDataEnums.ePartSelection part = cGearDataEnums.GetPart(header);
-            byte segment = cGearDataEnums.GetSegment(header);
+            cGearDataEnumsOld.ePartSelection part = cGearDataEnumsOld.GetPart(header);
+            byte segment = cGearDataEnumsOld.GetSegment(header);
             if (remove_data) {
                 list.RemoveRange(0, GetMinLength());
             }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using SupportLibrary.Byte;
 using SupportLibrary.Numbers;
 
-using JalreRio.Bravilix.FrameDefines;
 using JalreRio.DALI.Timings;
 
 namespace JalreRio.Bravilix.GearsDefines

@@ -174,17 +174,17 @@ namespace JalreRio.Bravilix.GearsDefines
                                 // ushort entries, then 5 byte entries, 9 in all. This order and
                                 // count must match the casts in the NVM MEMORY constructor, which
                                 // reads the same positions 0..1, 2..3 and 4..8.
-                                return List.cList<Type>.CreateList(
-                                    new List.cList<Type>.sElement(2, typeof(cUChar)),
-                                    new List.cList<Type>.sElement(2, typeof(cUShort)),
-                                    new List.cList<Type>.sElement(5, typeof(cUChar))
+                                return SupportLibrary.List.cList<Type>.CreateList(
+                                    new SupportLibrary.List.cList<Type>.sElement(2, typeof(cUChar)),
+                                    new SupportLibrary.List.cList<Type>.sElement(2, typeof(cUShort)),
+                                    new SupportLibrary.List.cList<Type>.sElement(5, typeof(cUChar))
                                 );
 
                             // The two delay times are the only single-value NVM entries held as 16
                             // bits.
                             case eVariables.FUNCTION_TEST_DELAY_TIME:
                             case eVariables.DURATION_TEST_DELAY_TIME:
-                                return List.cList<Type>.CreateList(typeof(cUShort));
+                                return SupportLibrary.List.cList<Type>.CreateList(typeof(cUShort));
 
                             // Every other single NVM setting is one 8-bit value.
                             case eVariables.EMERGENCY_LEVEL:
@@ -194,7 +194,7 @@ namespace JalreRio.Bravilix.GearsDefines
                             case eVariables.TEST_EXECUTION_TIMEOUT:
                             case eVariables.LAMP_EMERGENCY_TIME:
                             case eVariables.LAMP_TOTAL_OPERATION_TIME:
-                                return List.cList<Type>.CreateList(typeof(cUChar)); 
+                                return SupportLibrary.List.cList<Type>.CreateList(typeof(cUChar)); 
                         }
                     }
 
@@ -648,20 +648,20 @@ namespace JalreRio.Bravilix.GearsDefines
                                 // 1 ushort, then 2 bytes, then 24 bools, 27 entries in all. The
                                 // order and counts must stay in step with the casts in the RAM
                                 // MEMORY constructor at positions 0, 1..2 and 3..26.
-                                return List.cList<Type>.CreateList(
-                                    new List.cList<Type>.sElement(1, typeof(cUShort)),
-                                    new List.cList<Type>.sElement(2, typeof(cUChar)),
-                                    new List.cList<Type>.sElement(24, typeof(cBool))
+                                return SupportLibrary.List.cList<Type>.CreateList(
+                                    new SupportLibrary.List.cList<Type>.sElement(1, typeof(cUShort)),
+                                    new SupportLibrary.List.cList<Type>.sElement(2, typeof(cUChar)),
+                                    new SupportLibrary.List.cList<Type>.sElement(24, typeof(cBool))
                                 ); 
 
                             // The test delay time is the only single RAM value held as 16 bits.
                             case eVariables.TEST_DELAY_TIME:
-                                return List.cList<Type>.CreateList(typeof(cUShort));
+                                return SupportLibrary.List.cList<Type>.CreateList(typeof(cUShort));
 
                             // Battery charge and duration test result are each one byte.
                             case eVariables.BATTERY_CHARGE:
                             case eVariables.DURATION_TEST_RESULT:
-                                return List.cList<Type>.CreateList(typeof(cUChar));
+                                return SupportLibrary.List.cList<Type>.CreateList(typeof(cUChar));
 
                             // Each status and failure flag is a single bool.
                             case eVariables.CIRCUIT_FAILURE:
@@ -688,7 +688,7 @@ namespace JalreRio.Bravilix.GearsDefines
                             case eVariables.DURATION_TEST_REQUEST_PENDING:
                             case eVariables.IDENTIFICATION_ACTIVE:
                             case eVariables.PHYSICAL_SELECTED:
-                                return List.cList<Type>.CreateList(typeof(cBool));
+                                return SupportLibrary.List.cList<Type>.CreateList(typeof(cBool));
                         }
                     }
 
