@@ -610,57 +610,6 @@ namespace JalreRio
                         }
                         #endregion
 
-                        #region "Variables"
-                        /// <summary>
-                        /// The indices follow declaration order: MEMORY is 0, SHORT_ADDRESS is 8,
-                        /// GROUP_0_7 is 12 and SCENE_LEVEL_15 is 29. Inserting a member moves every
-                        /// later index.
-                        /// </summary>
-                        public enum eVariables
-                        {
-                            UNKNOWN = -1,
-
-                            MEMORY,
-                            MOST_RECENT_ARC_POWER_LEVEL,
-                            POWER_ON_LEVEL,
-                            SYSTEM_FAILURE_LEVEL,
-                            MINIMUM_LEVEL,
-                            MAXIMUM_LEVEL,
-                            FADE_RATE,
-                            FADE_TIME,
-                            SHORT_ADDRESS,
-                            /// <summary>
-                            /// The random address is split into three bytes, stored as the L, M and
-                            /// H variables. Each one is a separate value.
-                            /// </summary>
-                            RANDOM_ADDRESS_L,
-                            RANDOM_ADDRESS_M,
-                            RANDOM_ADDRESS_H,
-                            /// <summary>
-                            /// The group membership is split over two bytes. Each byte is one value
-                            /// here.
-                            /// </summary>
-                            GROUP_0_7,
-                            GROUP_8_15,
-                            SCENE_LEVEL_0,
-                            SCENE_LEVEL_1,
-                            SCENE_LEVEL_2,
-                            SCENE_LEVEL_3,
-                            SCENE_LEVEL_4,
-                            SCENE_LEVEL_5,
-                            SCENE_LEVEL_6,
-                            SCENE_LEVEL_7,
-                            SCENE_LEVEL_8,
-                            SCENE_LEVEL_9,
-                            SCENE_LEVEL_10,
-                            SCENE_LEVEL_11,
-                            SCENE_LEVEL_12,
-                            SCENE_LEVEL_13,
-                            SCENE_LEVEL_14,
-                            SCENE_LEVEL_15
-                        }
-                        #endregion
-
                         #region "Additional Classes"
                         /// <summary>
                         /// The NVM MEMORY block holds all 29 setting bytes in enum order.

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 
-using SupportLibrary.Reflection;
 using SupportLibrary.Enum;
 
 namespace JalreRio.Bravilix.Defines

@@ -18,59 +18,6 @@ namespace JalreRio.Bravilix.Defines
         {
             public static partial class cSharedMemoryBlock2
             {
-                /// <summary>
-                /// Variable indices within a shared memory block. The order is the wire index:
-                /// MEMORY is 0 and MEMORY_VALUEn is n + 1, so MEMORY_VALUE14 is 15 and
-                /// MEMORY_VALUE31 is 32. Inserting or reordering members shifts every index after
-                /// it.
-                /// </summary>
-                public enum eVariables
-                {
-                    /// <summary>
-                    /// Fallback when a class name or raw index matches no member. Cast to byte, as
-                    /// the value classes do, it becomes 255, which lies outside the 0 to 32 range
-                    /// used here.
-                    /// </summary>
-                    UNKNOWN = ushort.MaxValue,
-                    /// <summary>
-                    /// The whole block is one variable at index 0, followed by its 32 single-byte
-                    /// slots.
-                    /// </summary>
-                    MEMORY = 0,
-                    MEMORY_VALUE0 ,
-                    MEMORY_VALUE1 ,
-                    MEMORY_VALUE2 ,
-                    MEMORY_VALUE3 ,
-                    MEMORY_VALUE4 ,
-                    MEMORY_VALUE5 ,
-                    MEMORY_VALUE6 ,
-                    MEMORY_VALUE7 ,
-                    MEMORY_VALUE8 ,
-                    MEMORY_VALUE9 ,
-                    MEMORY_VALUE10,
-                    MEMORY_VALUE11,
-                    MEMORY_VALUE12,
-                    MEMORY_VALUE13,
-                    MEMORY_VALUE14,
-                    MEMORY_VALUE15,
-                    MEMORY_VALUE16,
-                    MEMORY_VALUE17,
-                    MEMORY_VALUE18,
-                    MEMORY_VALUE19,
-                    MEMORY_VALUE20,
-                    MEMORY_VALUE21,
-                    MEMORY_VALUE22,
-                    MEMORY_VALUE23,
-                    MEMORY_VALUE24,
-                    MEMORY_VALUE25,
-                    MEMORY_VALUE26,
-                    MEMORY_VALUE27,
-                    MEMORY_VALUE28,
-                    MEMORY_VALUE29,
-                    MEMORY_VALUE30,
-                    MEMORY_VALUE31
-                }
-
                 public partial class MEMORY_VALUE13 : aGearDataValue
                 {
                     /// <summary>

@@ -15,52 +15,6 @@ namespace JalreRio.Bravilix.Defines
 
             public static partial class cSharedMemoryBlock4
             {
-                /// <summary>
-                /// The numbering is shared by both blocks, and the lookups below depend on it: each
-                /// wrapper class name must match a member here, MEMORY is index 0 and MEMORY_VALUEn
-                /// is index n + 1.
-                /// </summary>
-                public enum eVariables
-                {
-                    MEMORY = 0x0000,
-                    MEMORY_VALUE0 = 0x0001,
-                    MEMORY_VALUE1 = 0x0002,
-                    MEMORY_VALUE2 = 0x0003,
-                    MEMORY_VALUE3 = 0x0004,
-                    MEMORY_VALUE4 = 0x0005,
-                    MEMORY_VALUE5 = 0x0006,
-                    MEMORY_VALUE6 = 0x0007,
-                    MEMORY_VALUE7 = 0x0008,
-                    MEMORY_VALUE8 = 0x0009,
-                    MEMORY_VALUE9 = 0x000A,
-                    MEMORY_VALUE10 = 0x000B,
-                    MEMORY_VALUE11 = 0x000C,
-                    MEMORY_VALUE12 = 0x000D,
-                    MEMORY_VALUE13 = 0x000E,
-                    MEMORY_VALUE14 = 0x000F,
-                    MEMORY_VALUE15 = 0x0010,
-                    MEMORY_VALUE16 = 0x0011,
-                    MEMORY_VALUE17 = 0x0012,
-                    MEMORY_VALUE18 = 0x0013,
-                    MEMORY_VALUE19 = 0x0014,
-                    MEMORY_VALUE20 = 0x0015,
-                    MEMORY_VALUE21 = 0x0016,
-                    MEMORY_VALUE22 = 0x0017,
-                    MEMORY_VALUE23 = 0x0018,
-                    MEMORY_VALUE24 = 0x0019,
-                    MEMORY_VALUE25 = 0x001A,
-                    MEMORY_VALUE26 = 0x001B,
-                    MEMORY_VALUE27 = 0x001C,
-                    MEMORY_VALUE28 = 0x001D,
-                    MEMORY_VALUE29 = 0x001E,
-                    MEMORY_VALUE30 = 0x001F,
-                    MEMORY_VALUE31 = 0x0020,
-                    /// <summary>
-                    /// UNKNOWN is the fallback for names or indices that have no match; its value
-                    /// is outside the byte range used for real indices.
-                    /// </summary>
-                    UNKNOWN = 0xFFFF
-                }
 
                 // Deserializer classes are defined for each structure type.
                 public partial class MEMORY_VALUE17 : aGearDataValue

@@ -703,17 +703,17 @@ namespace JalreRio.Bravilix.Defines {
                             if (data_type.m_segment == cRAM.m_segment_id) {
                                 switch (cEnum.GetEnum<eVariables>(data_type.m_variable_index, eVariables.UNKNOWN)) {
                                     case eVariables.MEMORY:
-                                        // Six cUChar entries: ACTUAL_ARC_POWER_LEVEL plus
-                                        // FADE_SCALING1 to FADE_SCALING5.
+                                        // Six cUChar entries: SEARCH_ADDRESS_L to
+                                        // SEARCH_ADDRESS_H, DTR, DTR1 and DTR2.
                                         return cList<Type>.CreateList(
                                             new cList<Type>.sElement(6, typeof(cUChar))
                                         );
-                                    case eVariables.ACTUAL_ARC_POWER_LEVEL:
-                                    case eVariables.FADE_SCALING1:
-                                    case eVariables.FADE_SCALING2:
-                                    case eVariables.FADE_SCALING3:
-                                    case eVariables.FADE_SCALING4:
-                                    case eVariables.FADE_SCALING5:
+                                    case eVariables.SEARCH_ADDRESS_L:
+                                    case eVariables.SEARCH_ADDRESS_M:
+                                    case eVariables.SEARCH_ADDRESS_H:
+                                    case eVariables.DTR:
+                                    case eVariables.DTR1:
+                                    case eVariables.DTR2:
                                         return cList<Type>.CreateList(
                                             typeof(cUChar)
                                         );

@@ -9,46 +9,6 @@ namespace JalreRio.Bravilix.Defines
         {
             public static partial class cRAM
             {
-                /// <summary>
-                /// Member names must match the value class names below character for character,
-                /// because each class finds its own index by looking up its type name in this enum.
-                /// </summary>
-                public enum eVariables
-                {
-                    /// <summary>
-                    /// Fallback for a name or index that has no match. Cast to byte for a data
-                    /// type, 65535 becomes 255.
-                    /// </summary>
-                    UNKNOWN = ushort.MaxValue,
-                    MEMORY = 0,
-                    TEST_DELAY_TIME = 1,
-                    BATTERY_CHARGE = 2,
-                    DURATION_TEST_RESULT = 3,
-                    CIRCUIT_FAILURE = 4,
-                    BATTERY_DURATION_FAILURE = 5,
-                    BATTERY_FAILURE = 6,
-                    EMERGENCY_LAMP_FAILURE = 7,
-                    FUNCTION_TEST_DELAY_EXCEEDED = 8,
-                    DURATION_TEST_DELAY_EXCEEDED = 9,
-                    FUNCTION_TEST_FAILED = 10,
-                    DURATION_TEST_FAILED = 11,
-                    REST_MODE_ACTIVE = 12,
-                    NORMAL_MODE_ACTIVE = 13,
-                    EMERGENCY_MODE_ACTIVE = 14,
-                    EXTENDED_EMERGENCY_MODE_ACTIVE = 15,
-                    FUNCTION_TEST_IN_PROGRESS = 16,
-                    DURATION_TEST_IN_PROGRESS = 17,
-                    HARDWIRED_INHIBIT_ACTIVE = 18,
-                    HARDWIRED_SWITCH_IS_ON = 19,
-                    INHIBIT_MODE_ACTIVE = 20,
-                    FUNCTION_TEST_DONE_AND_RESULT_VALID = 21,
-                    DURATION_TEST_DONE_AND_RESULT_VALID = 22,
-                    BATTERY_FULLY_CHARGED = 23,
-                    FUNCTION_TEST_REQUEST_PENDING = 24,
-                    DURATION_TEST_REQUEST_PENDING = 25,
-                    IDENTIFICATION_ACTIVE = 26,
-                    PHYSICAL_SELECTED = 27
-                }
 
                 #region RAM Values
 

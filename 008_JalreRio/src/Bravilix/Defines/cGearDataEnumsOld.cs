@@ -2,12 +2,19 @@ using JalreRio.Bravilix.Defines;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using SupportLibrary.Reflection;
 
 namespace JalreRio.Bravilix.Defines
 {
     public static partial class cGearDataEnumsOld
     {
+        public const ushort U16_MAX = 0xFFFF;
+
+        // segment n of a part is IDX_n
+        public enum eSegments
+        {
+            IDX_0, IDX_1, IDX_2, IDX_3, IDX_4, IDX_5, IDX_6, IDX_7, IDX_8, IDX_9, IDX_10
+        }
+
         /// <summary>
         /// The part is read without the segment bits. Passing in a word that still holds a segment
         /// is fine.
