@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 
+using SupportLibrary.Reflection;
 using SupportLibrary.Enum;
 
 namespace JalreRio.Bravilix.Defines

@@ -2,6 +2,7 @@ using JalreRio.Bravilix.Defines;
 using System.Collections.Generic;
 using System;
 using System.Linq;
+using SupportLibrary.Reflection;
 
 namespace JalreRio.Bravilix.Defines
 {
