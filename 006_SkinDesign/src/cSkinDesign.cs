@@ -1386,7 +1386,7 @@ namespace SkinDesign
         public static void DrawHighlight(Graphics g, Rectangle ClientRectangle, Color Start, Color Stop, int CornerRadius, cCornerMask mask, byte StartAlpha, byte StopAlpha)
         {
             // This overload always draws vertically and always uses size_adjust.
-            cSkinDesign.DrawHighlight(g, ClientRectangle, Start, Stop, CornerRadius, mask, StartAlpha, StopAlpha, true, false);
+            cSkinDesign.DrawHighlight(g, ClientRectangle, Start, Stop, CornerRadius, mask, StartAlpha, StopAlpha, true, true);
         }
 
         /// <summary>

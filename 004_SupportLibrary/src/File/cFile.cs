@@ -93,9 +93,7 @@ namespace SupportLibrary.File
 
             if (folder_name_only == false)
             {
-                // temp_folder_name was fixed before the loop, so the full path returned here never
-                // carries the "(i)" suffix found above. Only the name-only result includes it.
-                valid_folder_name = temp_folder_name;
+                valid_folder_name = path + "\\" + valid_folder_name;
             }
 
             return result;
