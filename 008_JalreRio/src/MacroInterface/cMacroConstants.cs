@@ -107,4 +107,11 @@ namespace JalreRio.MacroInterface
         List<cSnifferResult> GetSnifferProtocol();
     }
 
+    /// <summary>
+    /// Contract for the macro host handed to a macro panel; the panels call no member of it.
+    /// </summary>
+    public interface iMacro
+    {
+    }
+
 }

@@ -239,6 +239,7 @@ namespace JalreRio.DALI.Constants
         /// code.
         /// </summary>
         RESERVED_COMMAND = 0xFFFE,
-        DIRECT_ARC_POWER_CONTROL = 0xFFFF
+        DIRECT_ARC_POWER_CONTROL = 0xFFFF,
+        UNKNOWN = 0xFFFD
     }
 }

@@ -10,6 +10,7 @@ namespace JalreRio.DALI.Constants
         /// Every extension table keeps this query at 0x1F.
         /// </summary>
         QUERY_EXTENDED_VERSION_NUMBER = 0x1F,
+        UNKNOWN = 0xFE,
         RESERVED_COMMAND = 0xFF
     }
 }

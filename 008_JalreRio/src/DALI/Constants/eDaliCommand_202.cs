@@ -44,6 +44,7 @@ namespace JalreRio.DALI.Constants
         /// </summary>
         PERFORM_DTR_SELECTED_FUNCTION = 0x1E,
         QUERY_EXTENDED_VERSION_NUMBER = 0x1F,
+        UNKNOWN = 0xFE,
         RESERVED_COMMAND = 0xFF
     }
 }

@@ -4,6 +4,7 @@ namespace JalreRio.DALI.Constants
     {
         UNKNOWN = -1,
         TIMEOUT = 0,
+        NO_ANSWER = TIMEOUT,
         ANSWER = 1,
         FRAMING_ERROR = 2,
         BUSY = 3,

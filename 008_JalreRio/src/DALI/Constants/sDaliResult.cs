@@ -5,7 +5,6 @@ using SupportLibrary.Byte;
 using SupportLibrary.Numbers;
 
 using JalreRio.Tag.Defines;
-using JalreRio.Bravilix.FrameDefines;
 using JalreRio.TimeElement;
 using JalreRio.DALI.Timings;
 
@@ -183,7 +182,7 @@ namespace JalreRio.DALI.Constants
 
                     // The stop time is the last edge plus the stop-bit idle for this frame,
                     // rounded to a whole tick.
-                    return last_edge + Convert.ToUInt64(cNumbers.Round(cDALITimings.GetStopbitIdle(frame, null)));
+                    return last_edge + Convert.ToUInt64(cNumbers.Round(cDALITimings.GetStopBitIdle(frame, null)));
                 }
             }
             return null;
@@ -220,7 +219,7 @@ namespace JalreRio.DALI.Constants
 
                     // Same rule as the forward frame stop: last edge plus the rounded stop-bit
                     // idle.
-                    return last_edge + Convert.ToUInt64(cNumbers.Round(cDALITimings.GetStopbitIdle(frame, null)));
+                    return last_edge + Convert.ToUInt64(cNumbers.Round(cDALITimings.GetStopBitIdle(frame, null)));
                 }
             }
             return null;

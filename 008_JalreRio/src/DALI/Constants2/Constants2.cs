@@ -115,6 +115,80 @@ namespace JalreRio.DALI.Constants2
     }
 
     /// <summary>
+    /// Instance commands of the input-device standard. Instance-type members (ITn) are
+    /// ((t + 1) &lt;&lt; 28) + opcode - (t - 1) * 16, so PreProcessCommand gets the opcode back by the
+    /// reverse step; the other members are 0x01000000 | opcode. The opcodes are the ones that
+    /// cDALIHelper4.GetCommandFromFrame decodes.
+    /// </summary>
+    public enum eDALICommand4 : uint
+    {
+        RESERVED_INSTANCE_COMMAND = 0xFFFFFFFF,
+        OPCODE = 0x0F000000,
+        IT301_SET_SHORT_TIMER = 0x20000000,                  // opcode 0
+        IT301_SET_DOUBLE_TIMER = 0x20000001,                 // opcode 1
+        IT301_SET_REPEAT_TIMER = 0x20000002,                 // opcode 2
+        IT301_SET_STUCK_TIMER = 0x20000003,                  // opcode 3
+        IT301_QUERY_SHORT_TIMER = 0x2000000A,                // opcode 10
+        IT301_QUERY_SHORT_TIMER_MIN = 0x2000000B,            // opcode 11
+        IT301_QUERY_DOUBLE_TIMER = 0x2000000C,               // opcode 12
+        IT301_QUERY_DOUBLE_TIMER_MIN = 0x2000000D,           // opcode 13
+        IT301_QUERY_REPEAT_TIMER = 0x2000000E,               // opcode 14
+        IT301_QUERY_STUCK_TIMER = 0x2000000F,                // opcode 15
+        IT302_SET_REPORT_TIMER = 0x30000000,                 // opcode 16
+        IT302_SET_DEADTIME_TIMER = 0x30000001,               // opcode 17
+        IT302_QUERY_DEADTIME_TIMER = 0x3000000D,             // opcode 29
+        IT302_QUERY_REPORT_TIMER = 0x3000000E,               // opcode 30
+        IT302_QUERY_SWITCH = 0x3000000F,                     // opcode 31
+        IT303_CATCH_MOVEMENT = 0x40000000,                   // opcode 32
+        IT303_SET_HOLD_TIMER = 0x40000001,                   // opcode 33
+        IT303_SET_REPORT_TIMER = 0x40000002,                 // opcode 34
+        IT303_SET_DEADTIME_TIMER = 0x40000003,               // opcode 35
+        IT303_CANCEL_HOLD_TIMER = 0x40000004,                // opcode 36
+        IT303_SET_DETECTION_RANGE = 0x40000005,              // opcode 37
+        IT303_SET_SENSITIVITY = 0x40000006,                  // opcode 38
+        IT303_QUERY_INSTANCE_CAPABILITIES = 0x40000009,      // opcode 41
+        IT303_QUERY_DETECTION_RANGE = 0x4000000A,            // opcode 42
+        IT303_QUERY_SENSITIVITY = 0x4000000B,                // opcode 43
+        IT303_QUERY_DEADTIME_TIMER = 0x4000000C,             // opcode 44
+        IT303_QUERY_HOLD_TIMER = 0x4000000D,                 // opcode 45
+        IT303_QUERY_REPORT_TIMER = 0x4000000E,               // opcode 46
+        IT303_QUERY_CATCHING = 0x4000000F,                   // opcode 47
+        IT304_SET_REPORT_TIMER = 0x50000000,                 // opcode 48
+        IT304_SET_HYSTERESIS = 0x50000001,                   // opcode 49
+        IT304_SET_DEADTIME_TIMER = 0x50000002,               // opcode 50
+        IT304_SET_HYSTERESIS_MIN = 0x50000003,               // opcode 51
+        IT304_QUERY_HYSTERESIS_MIN = 0x5000000C,             // opcode 60
+        IT304_QUERY_DEADTIME_TIMER = 0x5000000D,             // opcode 61
+        IT304_QUERY_REPORT_TIMER = 0x5000000E,               // opcode 62
+        IT304_QUERY_HYSTERESIS = 0x5000000F,                 // opcode 63
+        SET_EVENT_PRIORITY = 0x01000061,                     // opcode 97
+        ENABLE_INSTANCE = 0x01000062,                        // opcode 98
+        DISABLE_INSTANCE = 0x01000063,                       // opcode 99
+        SET_PRIMARY_INSTANCE_GROUP = 0x01000064,             // opcode 100
+        SET_INSTANCE_GROUP_1 = 0x01000065,                   // opcode 101
+        SET_INSTANCE_GROUP_2 = 0x01000066,                   // opcode 102
+        SET_EVENT_SCHEME = 0x01000067,                       // opcode 103
+        SET_EVENT_FILTER = 0x01000068,                       // opcode 104
+        QUERY_INSTANCE_TYPE = 0x01000080,                    // opcode 128
+        QUERY_RESOLUTION = 0x01000081,                       // opcode 129
+        QUERY_INSTANCE_ERROR = 0x01000082,                   // opcode 130
+        QUERY_INSTANCE_STATUS = 0x01000083,                  // opcode 131
+        QUERY_EVENT_PRIORITY = 0x01000084,                   // opcode 132
+        QUERY_INSTANCE_ENABLED = 0x01000086,                 // opcode 134
+        QUERY_PRIMARY_INSTANCE_GROUP = 0x01000088,           // opcode 136
+        QUERY_INSTANCE_GROUP_1 = 0x01000089,                 // opcode 137
+        QUERY_INSTANCE_GROUP_2 = 0x0100008A,                 // opcode 138
+        QUERY_EVENT_SCHEME = 0x0100008B,                     // opcode 139
+        QUERY_INPUT_VALUE = 0x0100008C,                      // opcode 140
+        QUERY_INPUT_VALUE_LATCH = 0x0100008D,                // opcode 141
+        QUERY_FEATURE_TYPE = 0x0100008E,                     // opcode 142
+        QUERY_NEXT_FEATURE_TYPE = 0x0100008F,                // opcode 143
+        QUERY_EVENT_FILTER_0_7 = 0x01000090,                 // opcode 144
+        QUERY_EVENT_FILTER_8_15 = 0x01000091,                // opcode 145
+        QUERY_EVENT_FILTER_16_23 = 0x01000092                // opcode 146
+    }
+
+    /// <summary>
     /// Feature commands set bit 28 (0x10000000) above the 8-bit code. That bit is higher than every
     /// value in eDALICommand3 except its reserved member, so the two sets never overlap as plain
     /// numbers.

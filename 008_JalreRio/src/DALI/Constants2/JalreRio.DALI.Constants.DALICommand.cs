@@ -3,9 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using JalreRio.Tag.Defines;
-using JalreRio.DALI.Adressing;
-using JalreRio.DALI.Adressing.Address;
-using JalreRio.DALI.Helper;
 using JalreRio.DALI.Helper2;
 
 namespace JalreRio.DALI.Constants2

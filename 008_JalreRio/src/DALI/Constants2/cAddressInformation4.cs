@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using JalreRio.Tag;
+using Defines = JalreRio.Tag.Defines;
 using JalreRio.TimeElement;
 
 namespace JalreRio.DALI.Constants2

@@ -23,6 +23,7 @@ namespace JalreRio.DALI.Helper2
         TEST_SYSTEM,
         VIOLATION,
         NO_ANSWER,
-        VALUE
+        VALUE,
+        COMPLETED_WITH_ERRORS
     }
 }

@@ -343,6 +343,27 @@ namespace JalreRio.DALI.Helper2
     }
 
     /// <summary>
+    /// Events are sent, not queried, so there is no query flag; the data bounds cover the event
+    /// information bits.
+    /// </summary>
+    public class cDALICommand6MetaInfo
+    {
+        public bool use_additional_data;
+        public int? additional_data_min;
+        public int? additional_data_max;
+
+        public bool use_address;
+        public void Init()
+        {
+            use_additional_data = false;
+            additional_data_min = null;
+            additional_data_max = null;
+
+            use_address = false;
+        }
+    }
+
+    /// <summary>
     /// Uses long for the data bounds, unlike the other meta-info kinds, so they can hold values
     /// beyond the int range.
     /// </summary>

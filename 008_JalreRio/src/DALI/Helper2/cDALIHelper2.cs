@@ -1514,7 +1514,7 @@ namespace JalreRio.DALI.Helper2
                     meta_info.use_yes_no_query_answer = false;
                     break;
 
-                case eDALICommand2.DT208_REFERENCE_SYSTEM_POWER:
+                case eDALICommand2.DT208_REFERENCE_SYSTEM_POWER__DISCARDED:
                     meta_info.use_additional_data = false;
                     meta_info.additional_data_min = null;
                     meta_info.additional_data_max = null;
@@ -1569,8 +1569,8 @@ namespace JalreRio.DALI.Helper2
                     meta_info.use_yes_no_query_answer = false;
                     break;
 
-                case eDALICommand2.DT208_QUERY_REFERENCE_RUNNING:
-                case eDALICommand2.DT208_QUERY_REFERENCE_MEASUREMENT_FAILED:
+                case eDALICommand2.DT208_QUERY_REFERENCE_RUNNING__DISCARDED:
+                case eDALICommand2.DT208_QUERY_REFERENCE_MEASUREMENT_FAILED__DISCARDED:
                     meta_info.use_additional_data = false;
                     meta_info.additional_data_min = null;
                     meta_info.additional_data_max = null;

@@ -307,7 +307,7 @@ namespace JalreRio.DALI.Helper2
 
                     // Test bit patterns are sent as given, with their own size, without
                     // validation.
-                    command.m_preprocessed_data = new cPreProcessedData(number_of_transmits, command.m_bitpattern, command.m_bitpattern_size, true, cDALIHelper7.GetCommandName(command));
+                    command.m_preprocessed_data = new cPreProcessedData(number_of_transmits, command.m_bitpattern, command.m_bitpattern_size, true, cDALIHelper7.GetCommandName(command), null);
 
                     ok = true;
                 }

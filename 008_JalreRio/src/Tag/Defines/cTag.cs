@@ -1,6 +1,16 @@
 namespace JalreRio.Tag.Defines
 {
     /// <summary>
+    /// eTag is the tag byte every time element carries; the tag enums below are cast to and from it.
+    /// </summary>
+    public static class cTag
+    {
+        public enum eTag
+        {
+        }
+    }
+
+    /// <summary>
     /// The debug tags take the top two byte values, 0xFE and 0xFF.
     /// </summary>
     public enum eDebugEventTag
