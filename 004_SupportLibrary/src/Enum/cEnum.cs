@@ -38,6 +38,14 @@ namespace SupportLibrary.Enum
             return IsFromEnum<T>(value) ? (T)System.Enum.ToObject(typeof(T), value) : fallback;
         }
 
+        /// <summary>
+        /// The caller checks IsFromEnum first (008 cDALIConstants.cs); the value is not checked here.
+        /// </summary>
+        public static T GetEnum<T>(int value) where T : struct
+        {
+            return (T)System.Enum.ToObject(typeof(T), value);
+        }
+
         public static object GetEnum(Type enum_type, string member)
         {
             return System.Enum.Parse(enum_type, member);

@@ -202,4 +202,23 @@ namespace JalreRio.DALI.Constants2
 				JalreRio.DALI.Constants2.cTransmitInformation2.number_of_transmits_min);
 		}
 	}
+
+	/// <summary>
+	/// The bounds LimitToProtocol clips to, in microseconds. An idle time stays under one second.
+	/// Its lowest value is the shortest idle an edition 2 receiver accepts (cDALITimings2: 2400 us,
+	/// "absolute minimum settling time"): before a frame the forward-frame idle, after one the
+	/// backward-frame idle, so test frames may still be sent below the transmitter minimums. A
+	/// command is sent at least once (the default of GetNumberOfTransmits); no timing limits the
+	/// count further than its width.
+	/// </summary>
+	public static class cTransmitInformation2
+	{
+		public const uint second = 1000000;
+		public const uint min_idle_time_before_first_session_loop_in_us_low = (uint)Timings2.cDALITimings2.ReceiverEd2Min_ForwardFrameIdleTime;
+		public const uint min_idle_time_before_other_session_loops_in_us_low = (uint)Timings2.cDALITimings2.ReceiverEd2Min_ForwardFrameIdleTime;
+		public const uint min_idle_time_after_last_session_loop_in_us_low = (uint)Timings2.cDALITimings2.ReceiverEd2Min_BackwardFrameIdleTime;
+		public const uint min_idle_time_after_other_session_loops_in_us_low = (uint)Timings2.cDALITimings2.ReceiverEd2Min_BackwardFrameIdleTime;
+		public const ushort number_of_transmits_max = ushort.MaxValue;
+		public const ushort number_of_transmits_min = 1;
+	}
 }
