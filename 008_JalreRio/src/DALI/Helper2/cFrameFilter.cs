@@ -31,6 +31,10 @@ namespace JalreRio.DALI.Helper2
 
             public cContentFilter(string bit_pattern)
             {
+                // Same text as cByteBitmask, e.g. "1010 XXXXb": X bits are left out of the mask.
+                cByteBitmask bitmask = new cByteBitmask(bit_pattern);
+                m_value = (uint)bitmask.m_value;
+                m_value_mask = (uint)bitmask.m_valid_mask;
             }
 
             public cContentFilter(ulong value, ulong? value_mask)
