@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using SupportLibrary.Byte;
 using SupportLibrary.Numbers;
 
 using JalreRio.Tag.Defines;
