@@ -9,10 +9,18 @@ namespace JalreRio.DALI.Helper2
     /// byte, 0 to 255; a yes/no query answers YES (0xFF) or nothing, which is its NO; any other
     /// command expects no answer. The handlers for generations 2 to 7 only look up the meta info.
     /// </summary>
-    public abstract class aExceptionHandler
+    public abstract class aExceptionHandler<T>
     {
-        protected static string GetExpectedRange(bool is_query, bool use_yes_no_query_answer)
+        /// <summary>
+        /// Reads the two flags from the command's meta info; a command without meta info leaves
+        /// both false.
+        /// </summary>
+        protected abstract void GetQueryInfo(T command, ref bool is_query, ref bool use_yes_no_query_answer);
+
+        public string GetExpectedRange(T command)
         {
+            bool is_query = false, use_yes_no_query_answer = false;
+            GetQueryInfo(command, ref is_query, ref use_yes_no_query_answer);
             if (is_query == false) return "expected = no answer";
             if (use_yes_no_query_answer) return "expected = YES / NO";
             return "expected = 0..255";
@@ -23,8 +31,10 @@ namespace JalreRio.DALI.Helper2
         /// other negative code TEST_SYSTEM, a missing answer to a query NO_ANSWER and a value the
         /// command does not allow VALUE. Types listed in accepted are not thrown.
         /// </summary>
-        protected static void CheckAnswerException(bool is_query, bool use_yes_no_query_answer, int? answer, eExceptionType[] accepted)
+        public void CheckAnswerException(T command, int? answer, eExceptionType[] accepted)
         {
+            bool is_query = false, use_yes_no_query_answer = false;
+            GetQueryInfo(command, ref is_query, ref use_yes_no_query_answer);
             eExceptionType? type = null;
 
             if (answer == null)
@@ -52,105 +62,68 @@ namespace JalreRio.DALI.Helper2
         }
     }
 
-    public class cExceptionHandler2 : aExceptionHandler
+    public class cExceptionHandler2 : aExceptionHandler<eDALICommand2>
     {
-        public string GetExpectedRange(eDALICommand2 command)
+        protected override void GetQueryInfo(eDALICommand2 command, ref bool is_query, ref bool use_yes_no_query_answer)
         {
             cDALICommand2MetaInfo meta_info = null;
             cDALIHelper2.GetCommandMetaInfo(command, ref meta_info);
-            return GetExpectedRange(meta_info.is_query, meta_info.use_yes_no_query_answer);
-        }
-
-        public void CheckAnswerException(eDALICommand2 command, int? answer, eExceptionType[] accepted)
-        {
-            cDALICommand2MetaInfo meta_info = null;
-            cDALIHelper2.GetCommandMetaInfo(command, ref meta_info);
-            CheckAnswerException(meta_info.is_query, meta_info.use_yes_no_query_answer, answer, accepted);
+            is_query = meta_info.is_query;
+            use_yes_no_query_answer = meta_info.use_yes_no_query_answer;
         }
     }
 
-    public class cExceptionHandler3 : aExceptionHandler
+    public class cExceptionHandler3 : aExceptionHandler<eDALICommand3>
     {
-        public string GetExpectedRange(eDALICommand3 command)
+        protected override void GetQueryInfo(eDALICommand3 command, ref bool is_query, ref bool use_yes_no_query_answer)
         {
             cDALICommand3MetaInfo meta_info = null;
             cDALIHelper3.GetCommandMetaInfo(command, ref meta_info);
-            return GetExpectedRange(meta_info.is_query, meta_info.use_yes_no_query_answer);
-        }
-
-        public void CheckAnswerException(eDALICommand3 command, int? answer, eExceptionType[] accepted)
-        {
-            cDALICommand3MetaInfo meta_info = null;
-            cDALIHelper3.GetCommandMetaInfo(command, ref meta_info);
-            CheckAnswerException(meta_info.is_query, meta_info.use_yes_no_query_answer, answer, accepted);
+            is_query = meta_info.is_query;
+            use_yes_no_query_answer = meta_info.use_yes_no_query_answer;
         }
     }
 
-    public class cExceptionHandler4 : aExceptionHandler
+    public class cExceptionHandler4 : aExceptionHandler<eDALICommand4>
     {
-        public string GetExpectedRange(eDALICommand4 command)
+        protected override void GetQueryInfo(eDALICommand4 command, ref bool is_query, ref bool use_yes_no_query_answer)
         {
             cDALICommand4MetaInfo meta_info = null;
             cDALIHelper4.GetCommandMetaInfo(command, ref meta_info);
-            return GetExpectedRange(meta_info.is_query, meta_info.use_yes_no_query_answer);
-        }
-
-        public void CheckAnswerException(eDALICommand4 command, int? answer, eExceptionType[] accepted)
-        {
-            cDALICommand4MetaInfo meta_info = null;
-            cDALIHelper4.GetCommandMetaInfo(command, ref meta_info);
-            CheckAnswerException(meta_info.is_query, meta_info.use_yes_no_query_answer, answer, accepted);
+            is_query = meta_info.is_query;
+            use_yes_no_query_answer = meta_info.use_yes_no_query_answer;
         }
     }
 
-    public class cExceptionHandler5 : aExceptionHandler
+    public class cExceptionHandler5 : aExceptionHandler<eDALICommand5>
     {
-        public string GetExpectedRange(eDALICommand5 command)
+        protected override void GetQueryInfo(eDALICommand5 command, ref bool is_query, ref bool use_yes_no_query_answer)
         {
             cDALICommand5MetaInfo meta_info = null;
             cDALIHelper5.GetCommandMetaInfo(command, ref meta_info);
-            return GetExpectedRange(meta_info.is_query, meta_info.use_yes_no_query_answer);
-        }
-
-        public void CheckAnswerException(eDALICommand5 command, int? answer, eExceptionType[] accepted)
-        {
-            cDALICommand5MetaInfo meta_info = null;
-            cDALIHelper5.GetCommandMetaInfo(command, ref meta_info);
-            CheckAnswerException(meta_info.is_query, meta_info.use_yes_no_query_answer, answer, accepted);
+            is_query = meta_info.is_query;
+            use_yes_no_query_answer = meta_info.use_yes_no_query_answer;
         }
     }
 
-    public class cExceptionHandler6 : aExceptionHandler
+    /// <summary>
+    /// Events are sent by the device, never queried, so every answer is unexpected.
+    /// </summary>
+    public class cExceptionHandler6 : aExceptionHandler<eDALICommand6>
     {
-        public string GetExpectedRange(eDALICommand6 command)
+        protected override void GetQueryInfo(eDALICommand6 command, ref bool is_query, ref bool use_yes_no_query_answer)
         {
-            cDALICommand6MetaInfo meta_info = null;
-            cDALIHelper6.GetCommandMetaInfo(command, ref meta_info);
-            return GetExpectedRange(false, false);
-        }
-
-        public void CheckAnswerException(eDALICommand6 command, int? answer, eExceptionType[] accepted)
-        {
-            cDALICommand6MetaInfo meta_info = null;
-            cDALIHelper6.GetCommandMetaInfo(command, ref meta_info);
-            CheckAnswerException(false, false, answer, accepted);
         }
     }
 
-    public class cExceptionHandler7 : aExceptionHandler
+    public class cExceptionHandler7 : aExceptionHandler<eDALICommand7>
     {
-        public string GetExpectedRange(eDALICommand7 command)
+        protected override void GetQueryInfo(eDALICommand7 command, ref bool is_query, ref bool use_yes_no_query_answer)
         {
             cDALICommand7MetaInfo meta_info = null;
             cDALIHelper7.GetCommandMetaInfo(command, ref meta_info);
-            return GetExpectedRange(meta_info.is_query, meta_info.use_yes_no_query_answer);
-        }
-
-        public void CheckAnswerException(eDALICommand7 command, int? answer, eExceptionType[] accepted)
-        {
-            cDALICommand7MetaInfo meta_info = null;
-            cDALIHelper7.GetCommandMetaInfo(command, ref meta_info);
-            CheckAnswerException(meta_info.is_query, meta_info.use_yes_no_query_answer, answer, accepted);
+            is_query = meta_info.is_query;
+            use_yes_no_query_answer = meta_info.use_yes_no_query_answer;
         }
     }
 }
