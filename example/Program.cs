@@ -4,6 +4,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using SkinDesign;
 using SupportLibrary.ConfigurationHandler;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using JalreRio.DALI.Constants;
+using JalreRio.Bravilix.GearsDefines;
 using FalconAccess;
 using FalconAccess.Connection;
 using FalconAccess.EIBAInteropWrapper;
@@ -42,6 +46,33 @@ namespace Example
                 string png = Path.Combine(folder, "panel.png");
                 bitmap.Save(png, ImageFormat.Png);
                 Console.WriteLine("drawn: " + png);
+            }
+
+            Console.WriteLine("== JalreRio: DALI frames, a gear variable and a cStringGridView");
+            string address = "", command = "";
+            cDALIConstants.PrintForwardFrame(0x0B05, null, ref address, ref command);
+            Console.WriteLine("forward frame 0x0B05: " + address + ", " + command);
+            ushort frame = 0;
+            cDALIConstants.GetForwardFrame(eDaliCommand.RECALL_MAX_LEVEL, null, eAddressType.GROUP_ADDRESS, 3, ref frame);
+            Console.WriteLine("RECALL MAX LEVEL to group 3: 0x" + frame.ToString("X4"));
+            List<byte> bytes = new List<byte>();
+            cGearData.CreateFromVariable(new cGearDataEnums.c101_102__GENERAL.cInternal.GEAR_POWERED(true)).ToBytes(bytes);
+            Console.WriteLine("GEAR_POWERED = true: " + BitConverter.ToString(bytes.ToArray()));
+            using (Form form = new Form { Width = 300, Height = 140 })
+            {
+                JalreRio.cStringGridView.cStringGridView grid = new JalreRio.cStringGridView.cStringGridView { Dock = DockStyle.Fill };
+                form.Controls.Add(grid);
+                form.Show();
+                grid.InitGrid(10, new List<string> { "frame", "command" }, new List<int?> { 80, null });
+                grid.AddRow(null, "0x0B05", command);
+                grid.AddRow(null, "0x" + frame.ToString("X4"), "RECALL MAX LEVEL (group 3)");
+                using (Bitmap bitmap = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                    string png = Path.Combine(folder, "grid.png");
+                    bitmap.Save(png, ImageFormat.Png);
+                    Console.WriteLine("rows: " + grid.GetNumberOfRows() + ", drawn: " + png);
+                }
             }
 
             Console.WriteLine("== FalconAccess: the stand-in driver");
