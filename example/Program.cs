@@ -8,6 +8,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using JalreRio.DALI.Constants;
 using JalreRio.Bravilix.GearsDefines;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using SequencesDLLInterface.Sequences;
+using SequencesDLLInterface.SequenceControl;
+using SequencesDLLInterface.DLLDataExchange;
 using FalconAccess;
 using FalconAccess.Connection;
 using FalconAccess.EIBAInteropWrapper;
@@ -85,6 +91,48 @@ namespace Example
             }
             Console.WriteLine("licensed open: " + cFalconAccess.OpenKNXInterface(cFalconAccess.SelectKNXInterface(), "1.1.1", false));
             cFalconAccess.Uninit();
+
+            Console.WriteLine("== SequencesDLLInterface: one sequence run against the smallest host");
+            new cPrintingHost();
+            Console.WriteLine("sequence passed: " + new cExampleSequence().StartTest());
+        }
+
+        /// <summary>
+        /// The test bench's part: it hands itself in as iSequencesControl, prints each call and
+        /// answers with the return type's default.
+        /// </summary>
+        private class cPrintingHost : RealProxy
+        {
+            public cPrintingHost() : base(typeof(iSequencesControl))
+            {
+                cTestparameters.mySequenceControl = (iSequencesControl)GetTransparentProxy();
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                IMethodCallMessage call = (IMethodCallMessage)msg;
+                Console.WriteLine("host: " + call.MethodName + "(" + string.Join(", ", call.Args) + ")");
+                Type return_type = ((MethodInfo)call.MethodBase).ReturnType;
+                object result = (return_type.IsValueType && return_type != typeof(void)) ? Activator.CreateInstance(return_type) : null;
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>
+        /// A plug-in's part: one test that checks a forward frame.
+        /// </summary>
+        private class cExampleSequence : aTestsequence
+        {
+            public cExampleSequence()
+            {
+                CreateTest("1.0", 0, "Example", "Checks a forward frame", "RECALL MAX LEVEL to group 3", null);
+            }
+
+            protected override void TestThread()
+            {
+                ushort frame = 0;
+                test_state.test_passed = cDALIConstants.GetForwardFrame(eDaliCommand.RECALL_MAX_LEVEL, null, eAddressType.GROUP_ADDRESS, 3, ref frame) && frame == 0x8705;
+            }
         }
     }
 }
