@@ -41,10 +41,6 @@ public sealed class cSerialStandIn : IDisposable
     }
 }
 
-[CollectionDefinition("Serial devices", DisableParallelization = true)]
-public class cSerialDevices { }
-
-[Collection("Serial devices")]
 public class BootloaderTests
 {
     private static cBootloaderSTM Run(cSerialStandIn device, bool verify)
