@@ -1,7 +1,8 @@
 // Stand-in for a serial-attached device in its boot mode, which is hardware. It makes a pty pair
 // with socat, whose program side is linked as /dev/serial/by-id/usb-StandIn_<Product>[_<serial>]-if00
 // (the product name gives the device type), and answers on its own side as the device's boot
-// monitor: the STM32 ROM bootloader (cStmRomBootloader) for every product. Another boot monitor
+// monitor: the AT91 boot monitor of its two controller ICs (cLabBootMonitor) for BravilixLab, the
+// STM32 ROM bootloader (cStmRomBootloader) for every other product. Another boot monitor
 // implements iBootMonitor and is chosen by product in CreateMonitor.
 // Usage: DeviceStandIn <Product> [--serial S] [--flash FILE] [--chip-id 0xNNNN] [--bad-page N]
 using System;
@@ -49,6 +50,7 @@ namespace DeviceStandIn
 
         private static iBootMonitor CreateMonitor(string product, Dictionary<string, string> options)
         {
+            if (product == "BravilixLab") return new cLabBootMonitor(options);
             return new cStmRomBootloader(options);
         }
     }
