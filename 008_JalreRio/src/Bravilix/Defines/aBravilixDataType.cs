@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace JalreRio.Bravilix.Defines
 {
@@ -101,6 +102,43 @@ namespace JalreRio.Bravilix.Defines
             }
 
             return 0;
+        }
+
+        /// <summary>
+        /// Reads a fixed-size value from nullable bytes through its FromBytes: a missing byte gives
+        /// an invalid value, whose bytes are consumed all the same; too short a list gives null.
+        /// </summary>
+        protected static T ReadValidBytes<T>(List<byte?> list, bool remove_data, int length, Func<List<byte>, T> from_bytes) where T : aBravilixDataType, new()
+        {
+            if (list == null || list.Count < length)
+                return null;
+            List<byte?> bytes = list.GetRange(0, length);
+            if (remove_data)
+                list.RemoveRange(0, length);
+            if (bytes.Contains(null))
+                return new T { valid = false };
+            return from_bytes(bytes.ConvertAll(b => b.Value));
+        }
+
+        /// <summary>
+        /// Writes the ToBytes form, each byte null when the value is invalid.
+        /// </summary>
+        protected void WriteValidBytes(List<byte?> list)
+        {
+            List<byte> bytes = new List<byte>();
+            ToBytes(bytes);
+            list?.AddRange(bytes.ConvertAll(b => valid ? (byte?)b : null));
+        }
+
+        /// <summary>
+        /// True when obj is of the same type and serializes to the same bytes.
+        /// </summary>
+        protected bool HasSameBytes(object obj)
+        {
+            List<byte> bytes = new List<byte>(), other = new List<byte>();
+            ToBytes(bytes);
+            (obj as aBravilixDataType)?.ToBytes(other);
+            return obj?.GetType() == GetType() && bytes.SequenceEqual(other);
         }
 
         /// <summary>

@@ -16,20 +16,9 @@ namespace JalreRio.Bravilix.Defines
             return (frame != null) ? new cBitFrameData { m_frame = frame } : null;
         }
 
-        /// <summary>
-        /// A missing byte gives an invalid frame; its bytes are consumed all the same.
-        /// </summary>
         public static cBitFrameData FromValidBytes(List<byte?> list, bool remove_data)
         {
-            int length = GearsDefines.cBitFrameData.GetMinLength();
-            if (list == null || list.Count < length)
-                return null;
-            List<byte?> bytes = list.GetRange(0, length);
-            if (remove_data)
-                list.RemoveRange(0, length);
-            if (bytes.Contains(null))
-                return new cBitFrameData { valid = false };
-            return FromBytes(bytes.ConvertAll(b => b.Value), false);
+            return ReadValidBytes(list, remove_data, GearsDefines.cBitFrameData.GetMinLength(), bytes => FromBytes(bytes, false));
         }
     }
 }

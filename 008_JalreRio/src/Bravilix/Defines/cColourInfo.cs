@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 
 namespace JalreRio.Bravilix.Defines
 {
@@ -30,19 +29,9 @@ namespace JalreRio.Bravilix.Defines
             return info;
         }
 
-        /// <summary>
-        /// A missing byte gives an invalid colour; its bytes are consumed all the same.
-        /// </summary>
         public static cColourInfo FromValidBytes(List<byte?> list, bool remove_data)
         {
-            if (list == null || list.Count < GetMinLength())
-                return null;
-            List<byte?> bytes = list.GetRange(0, GetMinLength());
-            if (remove_data)
-                list.RemoveRange(0, GetMinLength());
-            if (bytes.Contains(null))
-                return new cColourInfo { valid = false };
-            return FromBytes(bytes.ConvertAll(b => b.Value), false);
+            return ReadValidBytes(list, remove_data, GetMinLength(), bytes => FromBytes(bytes, false));
         }
 
         public override void ToBytes(List<byte> list)
@@ -59,22 +48,11 @@ namespace JalreRio.Bravilix.Defines
             }
         }
 
-        public override void ToValidBytes(List<byte?> list)
-        {
-            List<byte> bytes = new List<byte>();
-            ToBytes(bytes);
-            list?.AddRange(bytes.Select(b => valid ? (byte?)b : null));
-        }
+        public override void ToValidBytes(List<byte?> list) => WriteValidBytes(list);
 
         public override int GetLength() => GetMinLength();
 
-        public override bool Equals(object obj)
-        {
-            List<byte> bytes = new List<byte>(), other = new List<byte>();
-            ToBytes(bytes);
-            (obj as cColourInfo)?.ToBytes(other);
-            return obj is cColourInfo && bytes.SequenceEqual(other);
-        }
+        public override bool Equals(object obj) => HasSameBytes(obj);
 
         public override int GetHashCode() => (int)m_type;
     }

@@ -8,7 +8,7 @@ namespace JalreRio.Bravilix.Defines
     /// </summary>
     public class cTimeEvent : aBravilixDataType
     {
-        public cTimeEventEnums.eEventSource m_source;
+        public cTimeEventEnums.eEventSource m_source = cTimeEventEnums.eEventSource.UNKNOWN;
         public uint m_time_stamp;
 
         public static int GetMinLength()
@@ -34,18 +34,11 @@ namespace JalreRio.Bravilix.Defines
         }
 
         /// <summary>
-        /// A missing byte gives an invalid event; its bytes are consumed all the same.
+        /// A missing byte gives an invalid event of source UNKNOWN.
         /// </summary>
         public static cTimeEvent FromValidBytes(List<byte?> list, bool remove_data)
         {
-            if (list == null || list.Count < GetMinLength())
-                return null;
-            List<byte?> bytes = list.GetRange(0, GetMinLength());
-            if (remove_data)
-                list.RemoveRange(0, GetMinLength());
-            if (bytes.Contains(null))
-                return new cTimeEvent { m_source = cTimeEventEnums.eEventSource.UNKNOWN, valid = false };
-            return FromBytes(bytes.ConvertAll(b => b.Value), false);
+            return ReadValidBytes(list, remove_data, GetMinLength(), bytes => FromBytes(bytes, false));
         }
     }
 }
