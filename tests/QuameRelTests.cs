@@ -155,12 +155,13 @@ public class QuameRelTests : IDisposable
     }
 
     [Fact]
-    public void HotKeyRecoversTheSelectedDevice()
+    public void HotKeyRecoversTheDeviceThatWasJustUpdated()
     {
         using (cSerialStandIn device = new cSerialStandIn("BravilixSite", "recover"))
         using (FormGears form = Open())
         {
             Select(form, device);
+            Assert.Equal("Update successful finished.", RunToResult(form, Get<Button>(form, "UpdateBtn").PerformClick));
             Assert.Equal("Recovery successful finished.", RunToResult(form, () => Press(form, Keys.R | Keys.Control | Keys.Alt)));
         }
     }

@@ -1,8 +1,10 @@
 /* Stand-in for a USB serial adapter's driver, for Mono's SerialPort on a pseudo-terminal.
  * Loaded with LD_PRELOAD, it answers for pty slaves only what a pty refuses: the modem-line
- * ioctls (DTR, RTS, ...) keep their bits per descriptor, and the custom baud rate ioctls
- * (TIOCGSERIAL/TIOCSSERIAL) succeed. An opened pty slave is locked so that a second open fails
- * as with a serial port that is in use. */
+ * ioctls (DTR, RTS, ...) keep their bits per descriptor, the custom baud rate ioctls
+ * (TIOCGSERIAL/TIOCSSERIAL) succeed, and tcsetattr passes the termios on with the parity bits
+ * (PARENB, PARODD, CMSPAR) cleared, keeping the requested ones per descriptor for tcgetattr to
+ * report back. An opened pty slave is locked so that a second open fails as with a serial port
+ * that is in use. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
@@ -13,11 +15,14 @@
 #include <sys/ioctl.h>
 #include <sys/stat.h>
 #include <sys/sysmacros.h>
+#include <termios.h>
 #include <unistd.h>
 #include <linux/serial.h>
 
 #define MAX_FD 4096
+#define PARITY_BITS (PARENB | PARODD | CMSPAR)
 static int modem_bits[MAX_FD];
+static tcflag_t parity_bits[MAX_FD];
 
 static int is_pty(int fd)
 {
@@ -37,6 +42,7 @@ static int lock_pty(int fd)
             return -1;
         }
         modem_bits[fd] = 0;
+        parity_bits[fd] = 0;
     }
     return fd;
 }
@@ -88,4 +94,25 @@ int ioctl(int fd, unsigned long request, ...)
         }
     }
     return real_ioctl(fd, request, arg);
+}
+
+int tcsetattr(int fd, int actions, const struct termios *termios)
+{
+    static int (*real_tcsetattr)(int, int, const struct termios *);
+    if (!real_tcsetattr) real_tcsetattr = dlsym(RTLD_NEXT, "tcsetattr");
+    if (!is_pty(fd)) return real_tcsetattr(fd, actions, termios);
+    struct termios passed = *termios;
+    passed.c_cflag &= ~PARITY_BITS;
+    int result = real_tcsetattr(fd, actions, &passed);
+    if (result == 0) parity_bits[fd] = termios->c_cflag & PARITY_BITS;
+    return result;
+}
+
+int tcgetattr(int fd, struct termios *termios)
+{
+    static int (*real_tcgetattr)(int, struct termios *);
+    if (!real_tcgetattr) real_tcgetattr = dlsym(RTLD_NEXT, "tcgetattr");
+    int result = real_tcgetattr(fd, termios);
+    if (result == 0 && is_pty(fd)) termios->c_cflag = (termios->c_cflag & ~PARITY_BITS) | parity_bits[fd];
+    return result;
 }
