@@ -43,15 +43,23 @@ public sealed class cSerialStandIn : IDisposable
 
 public class BootloaderTests
 {
+    private static readonly byte[] IMAGE = Enumerable.Range(0, 600).Select(i => (byte)(i * 7 + 1)).ToArray();
+
+    /// <summary>
+    /// Flashes IMAGE from an external file, which another reader holds open meanwhile.
+    /// </summary>
     private static cBootloaderSTM Run(cSerialStandIn device, bool verify)
     {
         string image = Path.GetTempFileName();
-        File.WriteAllBytes(image, Enumerable.Range(0, 600).Select(i => (byte)(i * 7 + 1)).ToArray());
+        File.WriteAllBytes(image, IMAGE);
         cBootloaderSTM bootloader = new cBootloaderSTM(0, null, null);
         bootloader.SetFirmwareParameters(image, null, 256, 8192, false);
         bootloader.SetConnectionParameters(device.Find(), "", null, true, null, verify, false, false);
-        bootloader.StartBootloader();
-        while (bootloader.IsActive()) Thread.Sleep(100);
+        using (new FileStream(image, FileMode.Open, FileAccess.Read, FileShare.Read))
+        {
+            bootloader.StartBootloader();
+            while (bootloader.IsActive()) Thread.Sleep(100);
+        }
         File.Delete(image);
         return bootloader;
     }
@@ -68,14 +76,17 @@ public class BootloaderTests
         }
     }
 
-    [Fact]
-    public void VerifyCatchesADifferingPage()
+    [Theory]
+    [InlineData(new string[0], 1, "Update ok.")]
+    [InlineData(new[] { "--bad-page", "1" }, -1, "Write and check 2 of 3 pages => failed")]
+    public void VerifiedFlashHoldsAnImageThatAnotherReaderHasOpenOrCatchesADifferingPage(string[] options, int result, string log)
     {
-        using (cSerialStandIn device = new cSerialStandIn("BravilixSite", "verify", "--bad-page", "1"))
+        using (cSerialStandIn device = new cSerialStandIn("BravilixSite", "verify", options))
         {
             cBootloaderSTM bootloader = Run(device, true);
-            Assert.Equal(-1, bootloader.m_download_result);
-            Assert.Contains("Write and check 2 of 3 pages => failed", bootloader.m_logdata);
+            Assert.Equal(result, bootloader.m_download_result);
+            Assert.Contains(log, bootloader.m_logdata);
+            if (result == 1) Assert.Equal(IMAGE, File.ReadAllBytes(device.m_flash_file).Take(IMAGE.Length));
         }
     }
 }

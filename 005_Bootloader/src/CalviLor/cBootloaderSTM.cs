@@ -1198,7 +1198,7 @@ namespace Bootloader.CalviLor
                 {
                     try
                     {
-                        fileStream = new FileStream(filename, FileMode.Open);
+                        fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
                         file_opened = (fileStream != null);
                     }
                     catch
