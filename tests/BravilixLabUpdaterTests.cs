@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Bootloader.BravilixLab;
@@ -23,19 +25,14 @@ public class BravilixLabUpdaterTests
 
     /// <summary>
     /// Updates the device with the two images as FormLab pairs them (power board into IC 1, logic
-    /// board into IC 0), aborting after a second when asked to.
+    /// board into IC 0).
     /// </summary>
-    private static cBootloaderAT91 Update(cSerialStandIn device, string power_board, string logic_board, bool abort)
+    private static cBootloaderAT91 Update(cSerialStandIn device, string power_board, string logic_board)
     {
         cBootloaderAT91 bootloader = new cBootloaderAT91(new List<string> { power_board, logic_board }, null, new List<int> { 1, 0 }, 256, 256, null);
         bootloader.SetConnectionParameters(device.Find(), "");
         Thread thread = SupportLibrary.Threading.cThread.Create(bootloader.MainThread, true);
         thread.Start();
-        if (abort)
-        {
-            Thread.Sleep(1000);
-            bootloader.TryAbortDownload();
-        }
         thread.Join();
         return bootloader;
     }
@@ -75,7 +72,7 @@ public class BravilixLabUpdaterTests
         File.WriteAllBytes(logic_board, logic);
         using (cSerialStandIn lab = new cSerialStandIn("BravilixLab", "update"))
         {
-            cBootloaderAT91 bootloader = Update(lab, power_board, logic_board, false);
+            cBootloaderAT91 bootloader = Update(lab, power_board, logic_board);
             Assert.Equal(1, bootloader.m_download_result);
             Assert.EndsWith("Update ok.\r\n", bootloader.m_logdata);
             // The stand-in's flash file holds IC 0's flash, then IC 1's, 64 KiB each.
@@ -87,20 +84,51 @@ public class BravilixLabUpdaterTests
         File.Delete(logic_board);
     }
 
-    [Theory]
-    [InlineData(true, 0, "Update aborted.")]
-    [InlineData(false, -1, "Wait for boot monitor of controller IC 1 => failed")]
-    public void AbortEndsWithZeroAndADeviceThatNeverAnswersWithMinusOne(bool abort, int result, string log)
+    [Fact]
+    public void DeviceThatNeverAnswersFailsWithMinusOne()
     {
         string image = Path.GetTempFileName();
         File.WriteAllBytes(image, new byte[] { 1, 2, 3 });
         // A device of another type runs its own firmware and never answers the boot monitor.
         using (cSerialStandIn silent = new cSerialStandIn("BravilixSite", "silent"))
         {
-            cBootloaderAT91 bootloader = Update(silent, image, image, abort);
-            Assert.Equal(result, bootloader.m_download_result);
-            Assert.Contains(log, bootloader.m_logdata);
+            cBootloaderAT91 bootloader = Update(silent, image, image);
+            Assert.Equal(-1, bootloader.m_download_result);
+            Assert.Contains("Wait for boot monitor of controller IC 1 => failed", bootloader.m_logdata);
         }
         File.Delete(image);
+    }
+
+    [Fact]
+    public void ButtonAbortsAnUpdateThatWaitsForASilentDevice()
+    {
+        string result = null;
+        using (cSerialStandIn silent = new cSerialStandIn("BravilixSite", "abort"))
+        using (cLabForm form = new cLabForm())
+        using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+        {
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    result = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            closer.Start();
+            ComboBox devices = (ComboBox)form.Controls["DeviceSelectBox"];
+            Button button = (Button)form.Controls["UpdateBtn"];
+            devices.Items.Add(silent.Find());
+            devices.SelectedIndex = 0;
+            form.Show();
+            button.PerformClick();
+            for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
+            button.PerformClick();
+            for (DateTime until = DateTime.Now.AddSeconds(30); result == null && DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
+            cBootloaderAT91 bootloader = (cBootloaderAT91)typeof(FormLab).GetField("bootloader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.Equal(0, bootloader.m_download_result);
+            Assert.Contains("Update aborted.", bootloader.m_logdata);
+            Assert.StartsWith("Update aborted.", result);
+        }
     }
 }

@@ -78,7 +78,6 @@ namespace BravilixLab_Updater {
                     DeviceSelectBox.Enabled = false;
                     bootloader.SetConnectionParameters((cBravilixConnectionInfo)DeviceSelectBox.SelectedItem, "");
                     UpdateBtn.Text = "Please wait";
-                    UpdateBtn.Enabled = false;
                     progressBar1.Minimum = 0;
                     progressBar1.Value = 0;
                     progressBar1.Maximum = 100;
