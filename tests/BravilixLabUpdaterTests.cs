@@ -15,7 +15,11 @@ public class BravilixLabUpdaterTests
 {
     private class cLabForm : FormLab
     {
-        public void Press(Keys key) { OnKeyDown(new KeyEventArgs(key)); }
+        public void Press(Keys key)
+        {
+            OnKeyDown(new KeyEventArgs(key));
+            Application.DoEvents();
+        }
 
         public List<string> Devices()
         {
@@ -55,6 +59,7 @@ public class BravilixLabUpdaterTests
         using (cLabForm form = new cLabForm())
         using (cSerialStandIn lab = new cSerialStandIn("BravilixLab", "hotkey"))
         {
+            form.Show();
             Assert.DoesNotContain(lab.m_link, form.Devices());
             form.Press(Keys.D | Keys.Control | Keys.Alt);
             Assert.Contains(lab.m_link, form.Devices());

@@ -28,7 +28,12 @@ namespace Tests
 
         private class cKeyForm : Form
         {
-            public void Press(Keys key) { OnKeyDown(new KeyEventArgs(key)); }
+            public KeyEventArgs Press(Keys key)
+            {
+                KeyEventArgs args = new KeyEventArgs(key);
+                OnKeyDown(args);
+                return args;
+            }
         }
 
         private static string NewTempDir()
@@ -294,7 +299,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HotKey_FiresFromOwnerFormKeyDown()
+        public void HotKey_FiresFromOwnerFormKeyDownAfterTheKeyMessageAndKeepsTheKeyFromTheControl()
         {
             using (cKeyForm form = new cKeyForm())
             {
@@ -303,9 +308,12 @@ namespace Tests
                 hot_key.OwnerForm = form;
                 hot_key.HotKeyPressed += id => fired.Add(id);
                 hot_key.AddHotKey(Keys.F5, cHotKey.MODKEY.MOD_CONTROL | cHotKey.MODKEY.MOD_SHIFT, "reload");
-                form.Press(Keys.F5);
-                form.Press(Keys.F5 | Keys.Control);
-                form.Press(Keys.F5 | Keys.Control | Keys.Shift);
+                form.Show();
+                Assert.False(form.Press(Keys.F5).SuppressKeyPress);
+                Assert.False(form.Press(Keys.F5 | Keys.Control).SuppressKeyPress);
+                Assert.True(form.Press(Keys.F5 | Keys.Control | Keys.Shift).SuppressKeyPress);
+                Assert.Empty(fired);
+                Application.DoEvents();
                 Assert.Equal(new[] { "reload" }, fired);
             }
         }

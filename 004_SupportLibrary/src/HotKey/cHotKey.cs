@@ -5,7 +5,8 @@ namespace SupportLibrary.HotKey
 {
     /// <summary>
     /// Hot keys of one form. Mono on X11 has no system-wide hot keys, so the owner form's own key
-    /// events (KeyPreview and KeyDown) fire them while the form has the focus.
+    /// events (KeyPreview and KeyDown) fire them while the form has the focus, once the key
+    /// message is done.
     /// </summary>
     public class cHotKey
     {
@@ -44,8 +45,11 @@ namespace SupportLibrary.HotKey
             string id;
             if (m_hotkeys.TryGetValue(e.KeyData, out id))
             {
-                e.Handled = true;
-                HotKeyPressed?.Invoke(id);
+                // As with a system-wide hot key, the focused control never sees the key. The
+                // handler runs after this key message, so a message box it shows cannot let the
+                // key's character through to that control first.
+                e.SuppressKeyPress = true;
+                ((Form)sender).BeginInvoke((MethodInvoker)(() => HotKeyPressed?.Invoke(id)));
             }
         }
     }
