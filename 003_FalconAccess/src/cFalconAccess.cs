@@ -119,9 +119,9 @@ namespace FalconAccess
         }
         public static bool TestKNXInterface(Connection.cConnectionSetting setting)
         {
-            // The test runs only when no connection-oriented link exists. Otherwise it returns
-            // false without trying.
-            if (m_p_active_connection == null)
+            // The test runs only when neither a connection-oriented nor a connection-less link
+            // exists. Otherwise it returns false without trying.
+            if ((m_p_active_connection == null) && (m_p_active_connection_connection_less == null))
             {
                 bool testresult = true;
                 // A test opens and closes a connection-less link with a null address and reports
