@@ -75,6 +75,19 @@ namespace SupportLibrary.Bitmap
         }
 
         /// <summary>
+        /// Returns the address of the pixel after <paramref name="ptrCurrentPixel"/>, moving to the start of the next row after the last pixel of a row.
+        /// </summary>
+        private static unsafe byte* NextPixel(byte* ptrCurrentPixel, byte* ptrFirstPixel, BitmapData bmpData, int pixelFormatSize)
+        {
+            int rowOffset = (int)(ptrCurrentPixel - ptrFirstPixel) % bmpData.Stride;
+            if (rowOffset + pixelFormatSize >= bmpData.Width * pixelFormatSize)
+            {
+                return ptrCurrentPixel + (bmpData.Stride - rowOffset);
+            }
+            return ptrCurrentPixel + pixelFormatSize;
+        }
+
+        /// <summary>
         /// Colors all pixels in <paramref name="replace_clip"/> and inside of <paramref name="bitmap"/> that have the color <paramref name="find_color"/> with the color <paramref name="replace_color"/>, the color alpha value of the original pixel stays the same.
         /// </summary>
         /// <param name="bitmap">Bitmap to change colors on, can have any PixelFormat that has a value pixelFormatSize >= 3.</param>
@@ -145,8 +158,8 @@ namespace SupportLibrary.Bitmap
                 int currentY = 0;
 
                 // The pointer advances one whole pixel each step, walking the buffer row after
-                // row.
-                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel += pixelFormatSize)
+                // row and skipping the padding bytes at the end of each row.
+                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel = NextPixel(ptrCurrentPixel, ptrFirstPixel, bmpData, pixelFormatSize))
                 {
                     // X comes from the byte offset within the row and Y from the row number.
                     // Example: Stride 12, 3 bytes per pixel and offset 15 give Y 1 and X 1.
@@ -215,7 +228,7 @@ namespace SupportLibrary.Bitmap
                 int currentX = 0;
                 int currentY = 0;
 
-                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel += pixelFormatSize)
+                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel = NextPixel(ptrCurrentPixel, ptrFirstPixel, bmpData, pixelFormatSize))
                 {
                     currentX = ((int)ptrCurrentPixel - (int)ptrFirstPixel) % bmpData.Stride / pixelFormatSize;
                     currentY = ((int)ptrCurrentPixel - (int)ptrFirstPixel) / bmpData.Stride;
@@ -288,7 +301,7 @@ namespace SupportLibrary.Bitmap
                 int currentX = 0;
                 int currentY = 0;
 
-                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel += pixelFormatSize)
+                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel = NextPixel(ptrCurrentPixel, ptrFirstPixel, bmpData, pixelFormatSize))
                 {
                     currentX = ((int)ptrCurrentPixel - (int)ptrFirstPixel) % bmpData.Stride / pixelFormatSize;
                     currentY = ((int)ptrCurrentPixel - (int)ptrFirstPixel) / bmpData.Stride;
@@ -358,7 +371,7 @@ namespace SupportLibrary.Bitmap
                 int currentX = 0;
                 int currentY = 0;
 
-                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel += pixelFormatSize)
+                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel = NextPixel(ptrCurrentPixel, ptrFirstPixel, bmpData, pixelFormatSize))
                 {
                     currentX = ((int)ptrCurrentPixel - (int)ptrFirstPixel) % bmpData.Stride / pixelFormatSize;
                     currentY = ((int)ptrCurrentPixel - (int)ptrFirstPixel) / bmpData.Stride;
@@ -426,7 +439,7 @@ namespace SupportLibrary.Bitmap
                 int currentX = 0;
                 int currentY = 0;
 
-                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel += pixelFormatSize)
+                for (byte* ptrCurrentPixel = ptrFirstPixel; ptrCurrentPixel < ptrLastPixel; ptrCurrentPixel = NextPixel(ptrCurrentPixel, ptrFirstPixel, bmpData, pixelFormatSize))
                 {
                     currentX = ((int)ptrCurrentPixel - (int)ptrFirstPixel) % bmpData.Stride / pixelFormatSize;
                     currentY = ((int)ptrCurrentPixel - (int)ptrFirstPixel) / bmpData.Stride;
