@@ -1637,7 +1637,7 @@ namespace SkinDesign
                     default:
                         return;
                 }
-                if (cSkinDesign.complex_level == 0)
+                if (cSkinDesign.complex_level == 0 || (complex_level == 1 && zone % 2 == 1))
                 {
                     // The edge strips are filled with a linear gradient on a path that keeps only
                     // their outer corners shaped.
