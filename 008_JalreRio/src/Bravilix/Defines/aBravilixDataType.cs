@@ -320,6 +320,12 @@ namespace JalreRio.Bravilix.Defines
                     return cULongLong.FromBytes(list, remove_data);
             }
 
+            if (list != null && !remove_data)
+            {
+                list = new List<byte>(list);
+                remove_data = true;
+            }
+
             // List types take every element that can be parsed from the rest of the buffer. The
             // loop stops at the first null from the element parser, which is usually when fewer
             // bytes remain than one element needs, so an empty buffer gives an empty list, not
@@ -331,8 +337,8 @@ namespace JalreRio.Bravilix.Defines
                 cUChar o;
                 do
                 {
-                    // Each pass relies on the element parser removing the bytes it used; without
-                    // remove_data the same element would be read again on every pass.
+                    // Each pass relies on the element parser removing the bytes it used; a buffer
+                    // the caller keeps is copied first, so only the copy is consumed.
                     o = cUChar.FromBytes(list, remove_data);
                     if (o != null)
                         new_list.Add(o);
@@ -550,6 +556,12 @@ namespace JalreRio.Bravilix.Defines
                     return cULong.FromValidBytes(list, remove_data);
                 else if (t == typeof(ulong))
                     return cULongLong.FromValidBytes(list, remove_data);
+            }
+
+            if (list != null && !remove_data)
+            {
+                list = new List<byte?>(list);
+                remove_data = true;
             }
 
             // A list keeps reading elements until the element parser returns null for lack of
