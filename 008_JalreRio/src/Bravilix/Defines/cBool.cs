@@ -66,7 +66,7 @@ namespace JalreRio.Bravilix.Defines
             {
                 // Only an exact Boolean or cBool is accepted; other types return null.
                 if (o.GetType() == typeof(Boolean)) return (new cBool((Boolean)o));
-                if (o.GetType() == typeof(cBool)) return (new cBool(((cBool)o).m_value));
+                if (o.GetType() == typeof(cBool)) return (new cBool(((cBool)o).valid ? ((cBool)o).m_value : (Nullable<bool>)null));
             }
             else return (new cBool(null));
             return (null);
