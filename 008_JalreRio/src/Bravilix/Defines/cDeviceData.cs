@@ -32,7 +32,7 @@ namespace JalreRio.Bravilix.Defines {
             data_type = cDeviceDataType.FromBytes(list, remove_data);
             // The value area is copied out so the values parse from their own 4 bytes; they never
             // read past it into the next item, even when remove_data is false.
-            System.Collections.Generic.List<byte> value_bytes = list.GetRange(0, DEVICE_DATA_VALUE_SIZE);
+            System.Collections.Generic.List<byte> value_bytes = list.GetRange(remove_data ? 0 : cDeviceDataType.GetMinLength(), DEVICE_DATA_VALUE_SIZE);
             if (remove_data) {
                 list.RemoveRange(0, DEVICE_DATA_VALUE_SIZE);
             }
@@ -67,9 +67,9 @@ namespace JalreRio.Bravilix.Defines {
                 return null;
             }
             data_type = cDeviceDataType.FromValidBytes(list, remove_data);
-            // If remove_data is false the selector is still at the head, so this range is the
-            // selector and not the value area.
-            System.Collections.Generic.List<byte?> value_bytes = list.GetRange(0, DEVICE_DATA_VALUE_SIZE);
+            // If remove_data is false the selector is still at the head, so the value area starts
+            // after it.
+            System.Collections.Generic.List<byte?> value_bytes = list.GetRange(remove_data ? 0 : cDeviceDataType.GetMinLength(), DEVICE_DATA_VALUE_SIZE);
             if (remove_data) {
                 list.RemoveRange(0, DEVICE_DATA_VALUE_SIZE);
             }
