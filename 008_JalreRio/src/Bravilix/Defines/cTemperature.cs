@@ -132,6 +132,8 @@ namespace JalreRio.Bravilix.Defines
         {
             // Out-of-range inputs map to the error codes instead of clipping, so 150 is sent as
             // 0xFFFE, not as 100.
+            if (temperature == TMP_ERROR) return (0xFFFF);
+            if (temperature == TMP_ERROR_BELOW) return (0xFFFD);
             if (temperature > 100) return (0xFFFE);
             if (temperature < -100) return (0xFFFD);
 
