@@ -88,7 +88,7 @@ namespace JalreRio.Bravilix.Defines
                 if (o.GetType() == typeof(double))
                     return new cVoltage(new double?((double)o));
                 else if (o.GetType() == typeof(cVoltage))
-                    return new cVoltage(new double?((ushort)((cVoltage)o).m_value));
+                    return new cVoltage(((cVoltage)o).Voltage);
             }
             else
                 return new cVoltage(null);
