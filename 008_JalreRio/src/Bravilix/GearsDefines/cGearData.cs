@@ -150,14 +150,15 @@ namespace JalreRio.Bravilix.GearsDefines
 
                         if (list.Count >= min_total_length)
                         {
-                            // Read again with the caller's flag only after the whole item is known
-                            // to be present, so a short buffer consumes nothing.
-                            data_type = cGearDataType.FromBytes(list, remove_data);
+                            // Read again, from a copy when the caller keeps its list, only after the
+                            // whole item is known to be present, so a short buffer consumes nothing.
+                            List<byte> source = remove_data ? list : new List<byte>(list);
+                            data_type = cGearDataType.FromBytes(source, true);
 
                             List<aBravilixDataType> values = new List<aBravilixDataType>();
                             foreach (Type value_type in value_types)
                             {
-                                aBravilixDataType v = aBravilixDataType.FromBytes(list, remove_data, value_type);
+                                aBravilixDataType v = aBravilixDataType.FromBytes(source, true, value_type);
                                 if (v != null)
                                 {
                                     values.Add(v);
