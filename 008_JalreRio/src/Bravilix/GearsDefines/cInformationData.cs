@@ -53,11 +53,12 @@ namespace JalreRio.Bravilix.GearsDefines
                             }
 
                             List<aBravilixDataType> info_values = new List<aBravilixDataType>();   //New list, we can't insert the get value creation directly in the constructor
+                            List<byte> value_bytes = (remove_data == true) ? list : list.GetRange(GetMinLength(), list.Count - GetMinLength());
                             foreach (Type value_type in value_types)
                             {
-                                // When remove_data is false every value reads from the same start,
-                                // so the values all come from the bytes at the list head.
-                                aBravilixDataType v = aBravilixDataType.FromBytes(list, remove_data, value_type);
+                                // When remove_data is false the values are read in turn from a copy,
+                                // so the caller's list is left as it was.
+                                aBravilixDataType v = aBravilixDataType.FromBytes(value_bytes, true, value_type);
                                 if (v != null)
                                 {
                                     info_values.Add(v);
