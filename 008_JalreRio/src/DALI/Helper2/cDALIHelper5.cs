@@ -337,12 +337,18 @@ namespace JalreRio.DALI.Helper2
                     }
 
                     // For the fixed commands, the low byte of the enum value is the opcode; for
-                    // commands with additional data, that data is the opcode byte.
+                    // commands with additional data, that data is the opcode byte, offset by 0x20
+                    // for select feedback.
                     ulong opcode = (ulong)command.m_command;
 
                     if (meta_info.use_additional_data)
                     {
                         opcode = (ulong)command.m_additional_data;
+
+                        if (command.m_command == Constants2.eDALICommand5.FT332_SELECT_FEEDBACK)
+                        {
+                            opcode += 0x20;
+                        }
                     }
                     else
                     {
