@@ -761,7 +761,7 @@ namespace JalreRio.cStringGridView
             g.FillRectangle(background_fill, ClientRectangle);
             //
             // Fill DATA
-            if (m_row_table != null && m_row_table.GetLength() > 0)
+            if (m_row_table != null && m_row_table.GetLength() > 0 && m_columns.Count > 0)
             {
                 // Starts one row before the row found at the top of the view port, so a partly
                 // visible row at the top edge is also drawn.
