@@ -51,15 +51,16 @@ namespace JalreRio.Bravilix.Defines
                     if (list.Count >= length)
                     {
                         //data must be valid
-                        //read the data type again, but this time remove data
-                        data_type = cGearDataType.FromBytes(list, remove_data);
+                        //read the data type again, but this time remove data, from a copy when the caller keeps its list
+                        List<byte> source = remove_data ? list : new List<byte>(list);
+                        data_type = cGearDataType.FromBytes(source, true);
 
                         //now try to read each of the value types
                         List<aBravilixDataType> values = new List<aBravilixDataType>();
                         foreach (var value_type in value_types)
                         {
                             //read next value using list of bytes
-                            aBravilixDataType value = aBravilixDataType.FromBytes(list, remove_data, value_type);
+                            aBravilixDataType value = aBravilixDataType.FromBytes(source, true, value_type);
 
                             // A value that fails to read is left out, so m_values can end up
                             // shorter than value_types and the positions no longer line up with
@@ -103,15 +104,16 @@ namespace JalreRio.Bravilix.Defines
                     if (list.Count >= length)
                     {
                         //data must be valid
-                        //read the data type again, but this time remove data
-                        data_type = cGearDataType.FromValidBytes(list, remove_data);
+                        //read the data type again, but this time remove data, from a copy when the caller keeps its list
+                        List<byte?> source = remove_data ? list : new List<byte?>(list);
+                        data_type = cGearDataType.FromValidBytes(source, true);
 
                         //now try to read each of the value types
                         List<aBravilixDataType> values = new List<aBravilixDataType>();
                         foreach (var value_type in value_types)
                         {
                             //read next value using list of bytes
-                            aBravilixDataType value = aBravilixDataType.FromValidBytes(list, remove_data, value_type);
+                            aBravilixDataType value = aBravilixDataType.FromValidBytes(source, true, value_type);
 
                             if (value != null) { values.Add(value); }
                         }
