@@ -37,11 +37,11 @@ namespace JalreRio.Bravilix.Defines {
                 list.RemoveRange(0, GetMinLength());
             }
             System.Collections.Generic.List<aBravilixDataType> info_values = new System.Collections.Generic.List<aBravilixDataType>();
+            // Each value reads at the head of the list and removes its bytes, so later values start
+            // after earlier ones; with remove_data false they are read from a copy after the type byte.
+            System.Collections.Generic.List<byte> value_bytes = remove_data ? list : list.GetRange(GetMinLength(), list.Count - GetMinLength());
             foreach (System.Type value_type in value_types) {
-                // Each value reads at the head of the list, so removal must be on for later values
-                // to start after earlier ones; with remove_data false every value reads from the
-                // type byte at index 0.
-                aBravilixDataType value = aBravilixDataType.FromBytes(list, remove_data, value_type);
+                aBravilixDataType value = aBravilixDataType.FromBytes(value_bytes, true, value_type);
                 if (value != null) {
                     info_values.Add(value);
                 }
@@ -77,8 +77,9 @@ namespace JalreRio.Bravilix.Defines {
                 list.RemoveRange(0, GetMinLength());
             }
             System.Collections.Generic.List<aBravilixDataType> info_values = new System.Collections.Generic.List<aBravilixDataType>();
+            System.Collections.Generic.List<byte?> value_bytes = remove_data ? list : list.GetRange(GetMinLength(), list.Count - GetMinLength());
             foreach (System.Type value_type in value_types) {
-                aBravilixDataType value = aBravilixDataType.FromValidBytes(list, remove_data, value_type);
+                aBravilixDataType value = aBravilixDataType.FromValidBytes(value_bytes, true, value_type);
                 if (value != null) {
                     info_values.Add(value);
                 }
