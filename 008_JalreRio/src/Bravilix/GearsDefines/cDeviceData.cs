@@ -144,14 +144,15 @@ namespace JalreRio.Bravilix.GearsDefines
                         {
                             // Read again with the caller's removal flag once the full length is
                             // known to be present, so a short buffer leaves the list unchanged.
-                            data_type = cDeviceDataType.FromBytes(list, remove_data);
+                            List<byte> source = remove_data ? list : new List<byte>(list);
+                            data_type = cDeviceDataType.FromBytes(source, true);
                             
                             List<aBravilixDataType> values = new List<aBravilixDataType>();
                             foreach (Type value_type in value_types)
                             {
-                                // Each value removes its own bytes when remove_data is true;
-                                // otherwise all values read from the head of the list.
-                                aBravilixDataType v = aBravilixDataType.FromBytes(list, remove_data, value_type);
+                                // Each value removes its own bytes, from a copy when the caller
+                                // keeps its list, so the values follow each other.
+                                aBravilixDataType v = aBravilixDataType.FromBytes(source, true, value_type);
                                 if(v != null)
                                 {
                                     values.Add(v);
