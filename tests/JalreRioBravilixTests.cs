@@ -129,4 +129,44 @@ public class JalreRioBravilixTests
         Assert.Equal(new byte[] { 0x99 }, bytes);
         Assert.Null(D.cDeviceData.FromBytes(new List<byte> { 0x3E, 0x00, 0, 0, 0, 0, 0, 0 }, true));
     }
+
+    [Fact]
+    public void ReadingWithoutRemovingGivesTheItemsValuesAndKeepsTheBytes()
+    {
+        var info_bytes = new List<byte> { 0x00, 0x01, 0x02, 0x34, 0x12, 0x03, 0x04, 0x78, 0x56, 0x34, 0x12, 0x40, 0x00 };
+        Assert.Equal(0x1234, ((D.cUShort)D.cInformationData.FromBytes(info_bytes, false).m_info_values[2]).m_value);
+        Assert.Equal(0x1234, ((G.cUShort)G.cInformationData.FromBytes(info_bytes, false).m_info_values[2]).m_ushort);
+        Assert.Equal(13, info_bytes.Count);
+
+        var device_bytes = new List<byte> { 0x02, 0x00, 0x00, 0x00, 0x00, 0x01, 0xAA, 0xAA };
+        Assert.Equal(new[] { false, true }, D.cDeviceData.FromBytes(device_bytes, false).m_values.Select(v => ((D.cBool)v).m_value));
+        Assert.Equal(8, device_bytes.Count);
+
+        D.cGearData data = D.cGearData.CreateFromVariable(new D.cGearDataEnumsOld.c101_102__CONTROL_GEAR.cRAM.DTR(0x42));
+        List<byte> bytes = new List<byte>();
+        data.ToBytes(bytes);
+        Assert.Equal(0, D.cGearData.FromBytes(bytes, false).Compare(data));
+
+        G.cGearData gears = G.cGearData.CreateFromVariable(new G.cGearDataEnums.c101_102__GENERAL.cInternal.GEAR_POWERED(true));
+        List<byte> gears_bytes = new List<byte>();
+        gears.ToBytes(gears_bytes);
+        Assert.True(((G.cBool)G.cGearData.FromBytes(gears_bytes, false).m_values.Single()).m_bool);
+
+        // A list type takes every element once and ends.
+        bool is_list = false;
+        Assert.Equal(5, ((List<D.aBravilixDataType>)D.aBravilixDataType.FromBytes(bytes, false, typeof(List<D.cUChar>), ref is_list)).Count);
+        Assert.Single((List<G.aBravilixDataType>)G.aBravilixDataType.FromBytes(gears_bytes, false, typeof(List<G.cGearData>), ref is_list));
+        Assert.Equal(new[] { 5, 5 }, new[] { bytes.Count, gears_bytes.Count });
+    }
+
+    [Fact]
+    public void TemperatureErrorCodesKeepTheirKindThroughDecoding()
+    {
+        foreach (byte code in new byte[] { 0xFD, 0xFE, 0xFF })
+        {
+            List<byte> bytes = new List<byte>();
+            D.cTemperature.FromBytes(new List<byte> { code, 0xFF }, true).ToBytes(bytes);
+            Assert.Equal(new byte[] { code, 0xFF }, bytes);
+        }
+    }
 }

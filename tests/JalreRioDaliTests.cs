@@ -86,6 +86,21 @@ namespace Tests
         }
 
         [Fact]
+        public void SelectFeedbackPreProcessesAndDecodesBack()
+        {
+            object[] standard = new object[] { null, null, null, null, null,
+                new cAddressInformation5(eDeviceAddressType.SHORT_ADDRESS, 3, eFeatureAddressType.FEATURE_INSTANCE_NUMBER_LEVEL, 2) };
+            cCommandElementBase command = new cCommandElement5(eDALICommand5.FT332_SELECT_FEEDBACK, 5);
+            Assert.True(cDALIHelper.PreProcessCommand(ref command, standard));
+            Assert.Equal(0x072225ul, command.m_preprocessed_data.m_frame);
+
+            cCommandElement5 decoded = null;
+            Assert.True(cDALIHelper5.GetCommandFromFrame((uint)command.m_preprocessed_data.m_frame, ref decoded));
+            Assert.Equal(eDALICommand5.FT332_SELECT_FEEDBACK, decoded.m_command);
+            Assert.Equal(5, decoded.m_additional_data);
+        }
+
+        [Fact]
         public void IsExceptionFollowsTheCommandsAnswerRange()
         {
             var query = new cCommandElement4(eDALICommand4.QUERY_INSTANCE_TYPE, null);
@@ -240,6 +255,14 @@ namespace Tests
                 grid.ClearRows();
                 Assert.Equal(0, grid.GetNumberOfRows());
                 Assert.Equal(false, selected);
+
+                // Without column headers, rows are still taken and the grid still paints.
+                grid.InitGrid(20, null, null);
+                Assert.True(grid.AddRow(null, "no column"));
+                using (var bmp = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(bmp, grid.ClientRectangle);
+                }
             }
         }
 

@@ -242,6 +242,18 @@ namespace Tests
                 Color shade = bmp.GetPixel(1, 0);
                 Assert.True(shade.R == 0 && shade.B == 0 && shade.G > 0 && shade.G < 255);
             }
+
+            // 24-bit rows of two pixels carry two bytes of padding.
+            using (System.Drawing.Bitmap rgb = new System.Drawing.Bitmap(2, 2, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+            {
+                using (Graphics g = Graphics.FromImage(rgb))
+                {
+                    g.Clear(Color.Red);
+                }
+                cBitmap.ReplaceColor(rgb, cBitmap.eFindColorMode.EXACT_RGB_MATCH, Color.Red, Color.Blue, new Rectangle(0, 0, 2, 2));
+                Assert.Equal(Color.Blue.ToArgb(), rgb.GetPixel(0, 1).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), rgb.GetPixel(1, 1).ToArgb());
+            }
         }
 
         [Fact]
