@@ -11,7 +11,7 @@ namespace JalreRio.Bravilix.Defines
         public List<object> m_values = new List<object>();
     }
 
-    // named by cGearDataEnumsOld.14.cs in a using static; none of its members is used
+    // named by cGearDataEnumsOld.c102_MEMBANKS__MEMORY_DATA.cSharedMemoryBlock2-cSharedMemoryBlock3.cs in a using static; none of its members is used
     public enum ePacket
     {
     }
