@@ -1,6 +1,6 @@
 using System;
 using static JalreRio.Bravilix.Defines.cGearDataEnumsOld;
-using SA = SupportLibrary.Numbers.cNumbers;
+using cNumbers = SupportLibrary.Numbers.cNumbers;
 
 
 namespace JalreRio.Bravilix.DSSDefines
@@ -750,10 +750,10 @@ namespace JalreRio.Bravilix.DSSDefines
                 {
 					// The cast is in range here because IsValidVariableID has already bounded the
 					// id for this device type.
-					cStackVariables.e102ID var_101 = 
+					cStackVariables.e102ID var_102 = 
 						(cStackVariables.e102ID)variable_id;
 
-					switch (var_101)
+					switch (var_102)
 					{
 /********************************************************************************
 	A. Common Features
@@ -937,7 +937,7 @@ namespace JalreRio.Bravilix.DSSDefines
 							// Clamps the raw value into 290..545 before the offset is removed, so
 							// the subtraction cannot wrap below zero and the result fits a byte;
 							// for example 300 becomes 10, 100 becomes 0 and 600 becomes 255.
-							SA.Clip(ref v_UInt16, 
+							cNumbers.Clip(ref v_UInt16, 
 								(UInt16)(GEAR_BIT_TIMING_OFFSET + 255),
 								GEAR_BIT_TIMING_OFFSET);
 
