@@ -932,7 +932,7 @@ namespace JalreRio.Bravilix.DSSDefines
 							int bank_number = -1;
 
 							if ((parameters != null) && parameters.GetType() == typeof(byte))
-								bank_number = (int) (byte) parameters;
+								bank_number = (byte) parameters;
 
 							// Clamps the raw value into 290..545 before the offset is removed, so
 							// the subtraction cannot wrap below zero and the result fits a byte;

@@ -218,7 +218,7 @@ namespace JalreRio.Bravilix.Defines {
                 /// </summary>
                 public static List<Type> GetValueTypes(cGearDataType data_type) {
                     if (data_type != null) {
-                        if ((int)data_type.m_part == (int)cGearDataEnumsOld.ePartSelection.PART_101_102__GENERAL) {
+                        if (data_type.m_part == cGearDataEnumsOld.ePartSelection.PART_101_102__GENERAL) {
                             if (data_type.m_segment == cStatus101.m_segment_id) {
                                 // An index not defined in this class's eVariables maps to UNKNOWN,
                                 // which has no case and so falls through to null.

@@ -42,7 +42,7 @@ namespace JalreRio.Bravilix.Defines
         public static List<Type> GetValueTypes(cGearDataType data_type)
         {
             if (data_type != null)
-                switch ((ePartSelection)data_type.m_part)
+                switch (data_type.m_part)
                 {
                     case ePartSelection.PART_101_102__GENERAL:
                         return c101_102__GENERAL.GetValueTypes(data_type);

@@ -11,14 +11,14 @@ namespace JalreRio.Bravilix.GearsDefines
     {
       // The low 12 bits select the part; for example 0x2065 gives 0x065 here and category 2 in
       // GetCategory. Codes with no matching ePartSelection member map to UNKNOWN.
-      return cEnum.GetEnum(((int)memory_type & 0xfff), ePartSelection.UNKNOWN);
+      return cEnum.GetEnum((memory_type & 0xfff), ePartSelection.UNKNOWN);
     }
     
     public static eGearDataCategory GetCategory(ushort memory_type)
     {
       // Bits 12 and 13 hold the category, so only values 0 to 3 are possible; bits 14 and 15 are
       // ignored. For example 0x3001 gives category 3.
-      return cEnum.GetEnum((((int)memory_type >> 12) & 3), eGearDataCategory.UNKNOWN);
+      return cEnum.GetEnum(((memory_type >> 12) & 3), eGearDataCategory.UNKNOWN);
     }
 
     /// <summary>
