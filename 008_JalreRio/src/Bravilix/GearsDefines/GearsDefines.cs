@@ -592,8 +592,7 @@ namespace JalreRio.Bravilix.GearsDefines
                 }
                 // The code is converted to volts and back, so the stored value passes through both
                 // clips and roundings.
-                cVoltage o = new cVoltage(cVoltage.ConvertVoltage(voltage));
-                return o;
+                return new cVoltage(cVoltage.ConvertVoltage(voltage));
             }
             return null;
         }
@@ -747,8 +746,7 @@ namespace JalreRio.Bravilix.GearsDefines
                     list.RemoveRange(0, GetMinLength());
                 }
                 // The value is converted back to volts and re-encoded, as in cVoltage.
-                cTVoltage o = new cTVoltage(cTVoltage.ConvertVoltage(voltage));
-                return o;
+                return new cTVoltage(cTVoltage.ConvertVoltage(voltage));
             }
             return null;
         }
@@ -896,8 +894,7 @@ namespace JalreRio.Bravilix.GearsDefines
                 {
                     list.RemoveRange(0, GetMinLength());
                 }
-                cCurrent o = new cCurrent(cCurrent.ConvertCurrent(current));
-                return o;
+                return new cCurrent(cCurrent.ConvertCurrent(current));
             }
             return null;
         }
@@ -1060,8 +1057,7 @@ namespace JalreRio.Bravilix.GearsDefines
                 {
                     list.RemoveRange(0, GetMinLength());
                 }
-                cBool o = new cBool(tmp != 0);
-                return o;
+                return new cBool(tmp != 0);
             }
             return null;
         }
@@ -1157,8 +1153,7 @@ namespace JalreRio.Bravilix.GearsDefines
                 {
                     list.RemoveRange(0, GetMinLength());
                 }
-                cUChar o = new cUChar(tmp);
-                return o;
+                return new cUChar(tmp);
             }
             return null;
         }
@@ -1242,8 +1237,7 @@ namespace JalreRio.Bravilix.GearsDefines
                 {
                     list.RemoveRange(0, GetMinLength());
                 }
-                cUShort o = new cUShort(tmp);
-                return o;
+                return new cUShort(tmp);
             }
             return null;
         }
@@ -1333,8 +1327,7 @@ namespace JalreRio.Bravilix.GearsDefines
                 {
                     list.RemoveRange(0, GetMinLength());
                 }
-                cULong o = new cULong(_uint);
-                return o;
+                return new cULong(_uint);
             }
             return null;
         }
