@@ -649,7 +649,7 @@ namespace JalreRio.DALI.Constants
         {
           if ((address_byte & 0xE1) == 0xA1)
           {
-            int logical_command = (int)((address_byte >> 1) & 0x0F);
+            int logical_command = (address_byte >> 1) & 0x0F;
             switch (logical_command)
             {
               case 0:
@@ -718,14 +718,14 @@ namespace JalreRio.DALI.Constants
               case 11:
               {
                 command = "PROGRAM SHORT ADDRESS";
-                evaluation = ((int)(data_byte >> 1)).ToString();
+                evaluation = (data_byte >> 1).ToString();
                 command += " (address = "+evaluation+")";
                 break;
               }
               case 12:
               {
                 command = "VERIFY SHORT ADDRESS";
-                evaluation = ((int)(data_byte >> 1)).ToString();
+                evaluation = (data_byte >> 1).ToString();
                 command += " (address = "+evaluation+")";
                 break;
               }
@@ -748,7 +748,7 @@ namespace JalreRio.DALI.Constants
           }
           else if ((address_byte & 0xE1) == 0xC1)
           {
-            int logical_command = (int)((address_byte >> 1) & 0x0F);
+            int logical_command = (address_byte >> 1) & 0x0F;
             switch (logical_command)
             {
               case 0:
@@ -921,7 +921,7 @@ namespace JalreRio.DALI.Constants
           case 0x1E:
           case 0x1F:
           {
-            command = "GO TO SCENE " + ((int)(data_byte & 0x0F)).ToString();
+            command = "GO TO SCENE " + (data_byte & 0x0F).ToString();
             break;
           }
           case 0x20:
@@ -1013,7 +1013,7 @@ namespace JalreRio.DALI.Constants
           case 0x4E:
           case 0x4F:
           {
-            command = "STORE DTR AS SCENE " + ((int)(data_byte & 0x0F)).ToString();
+            command = "STORE DTR AS SCENE " + (data_byte & 0x0F).ToString();
             break;
           }
           case 0x50:
@@ -1033,7 +1033,7 @@ namespace JalreRio.DALI.Constants
           case 0x5E:
           case 0x5F:
           {
-            command = "REMOVE FROM SCENE " + ((int)(data_byte & 0x0F)).ToString();
+            command = "REMOVE FROM SCENE " + (data_byte & 0x0F).ToString();
             break;
           }
           case 0x60:
@@ -1053,7 +1053,7 @@ namespace JalreRio.DALI.Constants
           case 0x6E:
           case 0x6F:
           {
-            command = "ADD TO GROUP " + ((int)(data_byte & 0x0F)).ToString();
+            command = "ADD TO GROUP " + (data_byte & 0x0F).ToString();
             break;
           }
           case 0x70:
@@ -1073,7 +1073,7 @@ namespace JalreRio.DALI.Constants
           case 0x7E:
           case 0x7F:
           {
-            command = "REMOVE FROM GROUP " + ((int)(data_byte & 0x0F)).ToString();
+            command = "REMOVE FROM GROUP " + (data_byte & 0x0F).ToString();
             break;
           }
           case 0x80:
@@ -1241,7 +1241,7 @@ namespace JalreRio.DALI.Constants
           case 0xBE:
           case 0xBF:
           {
-            command = "QUERY SCENE LEVEL " + ((int)(data_byte & 0x0F)).ToString();
+            command = "QUERY SCENE LEVEL " + (data_byte & 0x0F).ToString();
             break;
           }
           case 0xC0:
@@ -1388,7 +1388,7 @@ namespace JalreRio.DALI.Constants
       {
         if ((data_byte & 0xE1) == 0xA1)
         {
-          int logical_command = (int)((data_byte >> 1) & 0x0f);
+          int logical_command = (data_byte >> 1) & 0x0f;
           switch (logical_command)
           {
             case 0:
@@ -1445,7 +1445,7 @@ namespace JalreRio.DALI.Constants
             case 13:
             {
               // The reply carries the short address in bits 1..6. For example 0x0B gives 5.
-              evaluation = "short address = "+((int)(((address_byte >> 1) & 0x3F))).ToString();
+              evaluation = "short address = "+((address_byte >> 1) & 0x3F).ToString();
               break;
             }
             case 14:
@@ -1460,7 +1460,7 @@ namespace JalreRio.DALI.Constants
         }
         else if ((data_byte & 0xE1) == 0xC1)
         {
-          int logical_command = (int)((data_byte >> 1) & 0x0f);
+          int logical_command = (data_byte >> 1) & 0x0f;
           switch (logical_command)
           {
             case 0:

@@ -596,7 +596,7 @@ namespace JalreRio.DALI.Constants2
                                 address = (byte)(ai.m_device_address_value.Value & 0xFF);
                                 // The 8-bit form always pairs the address with the device instance
                                 // byte 0xFE.
-                                instance = (byte)GetDevice();
+                                instance = GetDevice();
                             }
                             else if (ai.m_device_address_value.HasValue == true && ai.m_value_as_16bit == true)
                             {

@@ -85,7 +85,7 @@ namespace JalreRio.DALI.Constants2
                 {
                     case eDeviceAddressType.VALUE:
                         if (m_device_address_value != null)
-                            dev_str = "address byte = 0x" + (((int)m_device_address_value.Value) & 0xFF).ToString("X2");
+                            dev_str = "address byte = 0x" + (m_device_address_value.Value & 0xFF).ToString("X2");
                         break;
 
                     case eDeviceAddressType.BROADCAST:
@@ -120,7 +120,7 @@ namespace JalreRio.DALI.Constants2
                 {
                     case eInstanceAddressType.VALUE:
                         if (m_instance_address_value != null)
-                            inst_str = "instance byte = 0x" + (((int)m_instance_address_value.Value) & 0xFF).ToString("X2");
+                            inst_str = "instance byte = 0x" + (m_instance_address_value.Value & 0xFF).ToString("X2");
                         break;
 
                     case eInstanceAddressType.INSTANCE_BROADCAST:
@@ -183,7 +183,7 @@ namespace JalreRio.DALI.Constants2
                 {
                     case eDeviceAddressType.VALUE:
                         if (m_device_address_value != null)
-                            dev_str = "A byte = 0x" + (((int)m_device_address_value.Value) & 0xFF).ToString("X2");
+                            dev_str = "A byte = 0x" + (m_device_address_value.Value & 0xFF).ToString("X2");
                         break;
 
                     case eDeviceAddressType.BROADCAST:
@@ -216,7 +216,7 @@ namespace JalreRio.DALI.Constants2
                 {
                     case eInstanceAddressType.VALUE:
                         if (m_instance_address_value != null)
-                            inst_str = "I byte = 0x" + (((int)m_instance_address_value.Value) & 0xFF).ToString("X2");
+                            inst_str = "I byte = 0x" + (m_instance_address_value.Value & 0xFF).ToString("X2");
                         break;
 
                     case eInstanceAddressType.INSTANCE_BROADCAST:

@@ -487,9 +487,9 @@ namespace JalreRio.DALI.Constants2
                 // These defaults are used only as placeholders for GetData. A value is copied to
                 // the result only when its key was found.
                 eDeviceAddressType edev = eDeviceAddressType.BROADCAST;
-                int idev = (int)0;
+                int idev = 0;
                 eFeatureAddressType efe = eFeatureAddressType.FEATURE_DEVICE_LEVEL;
-                int ife = (int)0;
+                int ife = 0;
                 bool d_edev = element.GetData<eDeviceAddressType>("Command address info device address type", ref edev);
                 bool d_idev = element.GetData<int>("Command address info device address value", ref idev);
                 bool d_efe = element.GetData<eFeatureAddressType>("Command address info instance address type", ref efe);

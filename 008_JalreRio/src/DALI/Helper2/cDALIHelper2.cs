@@ -2710,7 +2710,7 @@ namespace JalreRio.DALI.Helper2
                                     // Rebuilds the enum value as in PreProcessCommand: index +
                                     // ((device_type + 1) << 28). For example, device_type 8 with
                                     // opcode 0xE2 gives 0x90000002.
-                                    eDALICommand2 dev_command = cEnum.GetEnum<eDALICommand2>((((int)i) + (((device_type.Value) + 1) << 28)), eDALICommand2.RESERVED_COMMAND);
+                                    eDALICommand2 dev_command = cEnum.GetEnum<eDALICommand2>((i + (((device_type.Value) + 1) << 28)), eDALICommand2.RESERVED_COMMAND);
                                     if (dev_command == eDALICommand2.RESERVED_COMMAND)
                                     {
                                         command = eDALICommand2.RESERVED_COMMAND;
@@ -2776,7 +2776,7 @@ namespace JalreRio.DALI.Helper2
         {
             if (address_info != null)
             {
-                address = (string)address_info.ToString();
+                address = address_info.ToString();
             }
 
             command = GetCommandName(dali_command, additional_data, device_type, null);

@@ -904,7 +904,7 @@ namespace JalreRio.DALI.Helper2
                     // 8 bits, ORed with the opcode byte and masked to 24 bits. For example,
                     // address 0x0300 with opcode 0x21 gives 0x030021. Any higher bits left in
                     // dali_frame are cut off here.
-                    command.m_preprocessed_data = new cPreProcessedData(number_of_transmits, ((((UInt64)instance_bits_upper) << 8) | dali_frame) & 0x00FFFFFF, 24, false, GetCommandName(command), address_info);
+                    command.m_preprocessed_data = new cPreProcessedData(number_of_transmits, ((instance_bits_upper << 8) | dali_frame) & 0x00FFFFFF, 24, false, GetCommandName(command), address_info);
         
                     ret = true;
                 }
@@ -1371,17 +1371,17 @@ namespace JalreRio.DALI.Helper2
                     // printed as six hex digits, 0x03 keeps only the opcode byte printed as two.
                     if (((UInt32)additional_data & 0xFF000000) == 0x00000000)
                     {
-                        additional_data = (int)((int)additional_data & 0x00FFFFFF);
+                        additional_data = (int)additional_data & 0x00FFFFFF;
                         data_string = " (address / instance / opcode byte reserved 0x" + ((UInt32)additional_data).ToString("X6") + ")";
                     }
                     else if (((UInt32)additional_data & 0xFF000000) == 0x03000000)
                     {
-                        additional_data = (int)((int)additional_data & 0x000000FF);
+                        additional_data = (int)additional_data & 0x000000FF;
                         data_string = " (instance command reserved 0x" + ((UInt32)additional_data).ToString("X2") + ")";
                     }
                     else
                     {
-                        additional_data = (int)((int)additional_data & 0x00FFFFFF);
+                        additional_data = (int)additional_data & 0x00FFFFFF;
                         data_string = " (0x" + ((UInt32)additional_data).ToString("X6") + ")";
                     }
                 }

@@ -469,7 +469,7 @@ namespace JalreRio.DALI.Helper2
 
             // Only the low 24 bits are decoded; anything above bit 23 is dropped before the bytes
             // are split out.
-            uint frame = (uint)(frame_data & 0xFFFFFF);
+            uint frame = frame_data & 0xFFFFFF;
             byte device_address_byte = (byte)(frame >> 16 & 0xFF);
             byte feature_address_byte = (byte)(frame >> 8 & 0xFF);
             byte opcode = (byte)(frame & 0xFF);

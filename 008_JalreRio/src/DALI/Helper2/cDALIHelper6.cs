@@ -523,11 +523,11 @@ namespace JalreRio.DALI.Helper2
                             if ((additional_data.Value & 0xff000000) == 0)
                             {
                                 //has no event-source-part bits
-                                additional_data_str = " (event source information / event info reserved 0x" + (additional_data & (int)0x00ffffff).Value.ToString("X6") +  ")";
+                                additional_data_str = " (event source information / event info reserved 0x" + (additional_data & 0x00ffffff).Value.ToString("X6") +  ")";
                             }
                             else
                             {
-                                additional_data_str = " (0x" + (additional_data & (int)0x00ffffff).Value.ToString("X6") + ")";
+                                additional_data_str = " (0x" + (additional_data & 0x00ffffff).Value.ToString("X6") + ")";
                             }
                         }
                     }

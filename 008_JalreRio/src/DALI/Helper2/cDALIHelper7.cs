@@ -256,14 +256,14 @@ namespace JalreRio.DALI.Helper2
                     meta_info.use_additional_data = true;
                     meta_info.additional_data_min = 0;
                     // All data-carrying commands accept a 24-bit value, 0..0xFFFFFF.
-                    meta_info.additional_data_max = (long)0x0FFFFFF;
+                    meta_info.additional_data_max = 0x0FFFFFF;
                     meta_info.use_address = true;
                     meta_info.use_send_twice = false;
                     break;
                 case eDALICommand7.BEGIN_BLOCK:
                     meta_info.use_additional_data = true;
                     meta_info.additional_data_min = 0;
-                    meta_info.additional_data_max = (long)0x0FFFFFF;
+                    meta_info.additional_data_max = 0x0FFFFFF;
                     // Block frames carry their selector in the top byte in place of an address.
                     // See the address byte derivation in PreProcessCommand.
                     meta_info.use_address = false;
@@ -272,7 +272,7 @@ namespace JalreRio.DALI.Helper2
                 case eDALICommand7.TRANSFER_BLOCK:
                     meta_info.use_additional_data = true;
                     meta_info.additional_data_min = 0;
-                    meta_info.additional_data_max = (long)0x0FFFFFF;
+                    meta_info.additional_data_max = 0x0FFFFFF;
                     meta_info.use_address = false;
                     meta_info.use_send_twice = false;
                     break;
@@ -695,7 +695,7 @@ namespace JalreRio.DALI.Helper2
                     {
                         // Prints the 24-bit payload as three bytes, high (bits 16 to 23), middle
                         // (8 to 15) and low (0 to 7).
-                        data_string = " (data h = " + cDALIHelper.GetValueAndValueBinary((byte)((((long?)(additional_data >> 16)) & 0xFF).Value)) + " / data m = " + cDALIHelper.GetValueAndValueBinary((byte)((((long?)(additional_data >> 8)) & 0xFF).Value)) + " / data l = " + cDALIHelper.GetValueAndValueBinary((byte)(((long?)(additional_data & 0xFF)).Value)) + ")";
+                        data_string = " (data h = " + cDALIHelper.GetValueAndValueBinary((byte)(((additional_data >> 16) & 0xFF).Value)) + " / data m = " + cDALIHelper.GetValueAndValueBinary((byte)(((additional_data >> 8) & 0xFF).Value)) + " / data l = " + cDALIHelper.GetValueAndValueBinary((byte)((additional_data & 0xFF).Value)) + ")";
                     }
                     break;
                 default:
@@ -707,19 +707,19 @@ namespace JalreRio.DALI.Helper2
                             // other tag value falls through to the plain hex form.
                             if ((additional_data.Value & (((long)0xFF << 32))) == SPECIAL_RESERVED_COMMAND_FLAG)
                             {
-                                data_string = " (special command reserved 0x" + ((((long?)(additional_data & (long)0xFFFFFFFF))).Value).ToString("X8") + ")";
+                                data_string = " (special command reserved 0x" + ((additional_data & (long)0xFFFFFFFF).Value).ToString("X8") + ")";
                             }
                             else if ((additional_data.Value & (((long)0xFF << 32))) == 0x0)
                             {
-                                data_string = " (address / opcode byte reserved 0x" + ((((long?)(additional_data & (long)0xFFFFFFFF))).Value).ToString("X8") + ")";
+                                data_string = " (address / opcode byte reserved 0x" + ((additional_data & (long)0xFFFFFFFF).Value).ToString("X8") + ")";
                             }
                             else if ((additional_data.Value & (((long)0xFF << 32))) == NORMAL_RESERVED_COMMAND_FLAG)
                             {
-                                data_string = " (command reserved 0x" + ((((long?)(additional_data & (long)0xFFFFFF))).Value).ToString("X6") + ")";
+                                data_string = " (command reserved 0x" + ((additional_data & (long)0xFFFFFF).Value).ToString("X6") + ")";
                             }
                             else
                             {
-                                data_string = " (0x" + ((((long?)(additional_data & (long)0xFFFFFFFF))).Value).ToString("X8") + ")";
+                                data_string = " (0x" + ((additional_data & (long)0xFFFFFFFF).Value).ToString("X8") + ")";
                             }
                         }
                     }
