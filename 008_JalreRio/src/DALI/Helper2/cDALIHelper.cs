@@ -180,14 +180,12 @@ namespace JalreRio.DALI.Helper2
                 if (command.IsCommandTypeVersion(2) == true && standard_addresses.Length > 2)
                 {
                     cCommandElement2 t_new = (cCommandElement2)command;
-                    bool retval = cDALIHelper2.PreProcessCommand(ref t_new, (cAddressInformation2)standard_addresses[2]);
-                    return retval;
+                    return cDALIHelper2.PreProcessCommand(ref t_new, (cAddressInformation2)standard_addresses[2]);
                 }
                 else if (command.IsCommandTypeVersion(3) == true && standard_addresses.Length > 3)
                 {
                     cCommandElement3 t_new = (cCommandElement3)command;
-                    bool retval = cDALIHelper3.PreProcessCommand(ref t_new, (cAddressInformation3)standard_addresses[3]);
-                    return retval;
+                    return cDALIHelper3.PreProcessCommand(ref t_new, (cAddressInformation3)standard_addresses[3]);
                 }
                 else if (command.IsCommandTypeVersion(4) == true && standard_addresses.Length > 4)
                 {

@@ -3941,8 +3941,7 @@ namespace JalreRio.DALI.Helper2
 
             address = "-";
             command = "-";
-            string text = cDALIHelper.GetValueAndValueBinary(data_byte);
-            command = text;
+            command = cDALIHelper.GetValueAndValueBinary(data_byte);
         }
 
         /// <summary>

@@ -1662,8 +1662,7 @@ namespace JalreRio.DALI.Helper2
             byte temp_frame_data = Convert.ToByte((frame_data & 0x000000FF));
             address = "-";
             command = "-";
-            string temp = cDALIHelper.GetValueAndValueBinary(temp_frame_data);
-            command = temp;
+            command = cDALIHelper.GetValueAndValueBinary(temp_frame_data);
         }
 
         /// <summary>

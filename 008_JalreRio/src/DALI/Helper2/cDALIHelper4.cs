@@ -1606,9 +1606,7 @@ namespace JalreRio.DALI.Helper2
 
             command = "-";
 
-            String data_byte_str = cDALIHelper.GetValueAndValueBinary(data_byte);
-
-            command = data_byte_str;
+            command = cDALIHelper.GetValueAndValueBinary(data_byte);
         }
 
         /// <summary>

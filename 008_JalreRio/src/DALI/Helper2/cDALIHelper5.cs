@@ -1026,8 +1026,7 @@ namespace JalreRio.DALI.Helper2
             byte opcode = Convert.ToByte(frame_data & 0xFF);
             address = "-";
             command = "-";
-            string opcode_str = cDALIHelper.GetValueAndValueBinary(opcode);
-            command = opcode_str;
+            command = cDALIHelper.GetValueAndValueBinary(opcode);
         }
 
         /// <summary>

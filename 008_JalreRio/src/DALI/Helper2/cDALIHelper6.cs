@@ -674,8 +674,7 @@ namespace JalreRio.DALI.Helper2
 			address = "-";
 			command = "-";
 
-			string value = cDALIHelper.GetValueAndValueBinary(bf_frame_data);
-			command = value;
+			command = cDALIHelper.GetValueAndValueBinary(bf_frame_data);
 		}
 
 		public static void PrintBackwardFrameEvaluation(uint bf_frame_data, uint prev_frame_data, ref string evaluation)

@@ -840,9 +840,7 @@ namespace JalreRio.DALI.Helper2
             address = "-";
             command = "-";
 
-            string bwf_str = cDALIHelper.GetValueAndValueBinary(data);
-
-            command = bwf_str;
+            command = cDALIHelper.GetValueAndValueBinary(data);
         }
 
         /// <summary>
