@@ -1450,7 +1450,7 @@ namespace JalreRio.DALI.Helper2
                         {
                             temp_data = " (special command reserved 0x" + ((additional_data & 0x00FFFFFF)).Value.ToString("X6") + ")";
                         }
-                        else if ((additional_data & 0xFF000000) == 0x00000000)
+                        else if ((additional_data & 0xFF000000) == ADDRESS_RESERVED_COMMAND_FLAG)
                         {
                             temp_data = " (address / instance / opcode byte reserved 0x" + ((additional_data & 0x00FFFFFF)).Value.ToString("X6") + ")";
                         }

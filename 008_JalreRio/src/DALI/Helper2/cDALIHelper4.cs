@@ -1318,7 +1318,7 @@ namespace JalreRio.DALI.Helper2
                             // Only values flagged 0x03000000 get an instance-type prefix. The
                             // opcode block picks the type, for example 0x03000022 gives opcode 34,
                             // which is in 32..47, so the prefix is "IT303 ".
-                            if (((UInt32)additional_data & 0xFF000000) == 0x03000000)
+                            if (((UInt32)additional_data & 0xFF000000) == NORMAL_INSTANCE_RESERVED_COMMAND_FLAG)
 	                        {
                                 if (((UInt32)additional_data & 0x000000FF) >= 0 &&
                                     ((UInt32)additional_data & 0x000000FF) <= 15)
@@ -1369,12 +1369,12 @@ namespace JalreRio.DALI.Helper2
                 {
                     // The top byte tells which kind of reserved value this is: 0x00 keeps 24 bits
                     // printed as six hex digits, 0x03 keeps only the opcode byte printed as two.
-                    if (((UInt32)additional_data & 0xFF000000) == 0x00000000)
+                    if (((UInt32)additional_data & 0xFF000000) == ADDRESS_RESERVED_COMMAND_FLAG)
                     {
                         additional_data = (int)additional_data & 0x00FFFFFF;
                         data_string = " (address / instance / opcode byte reserved 0x" + ((UInt32)additional_data).ToString("X6") + ")";
                     }
-                    else if (((UInt32)additional_data & 0xFF000000) == 0x03000000)
+                    else if (((UInt32)additional_data & 0xFF000000) == NORMAL_INSTANCE_RESERVED_COMMAND_FLAG)
                     {
                         additional_data = (int)additional_data & 0x000000FF;
                         data_string = " (instance command reserved 0x" + ((UInt32)additional_data).ToString("X2") + ")";

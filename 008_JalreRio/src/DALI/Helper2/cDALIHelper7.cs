@@ -709,7 +709,7 @@ namespace JalreRio.DALI.Helper2
                             {
                                 data_string = " (special command reserved 0x" + ((additional_data & (long)0xFFFFFFFF).Value).ToString("X8") + ")";
                             }
-                            else if ((additional_data.Value & (((long)0xFF << 32))) == 0x0)
+                            else if ((additional_data.Value & (((long)0xFF << 32))) == ADDRESS_RESERVED_COMMAND_FLAG)
                             {
                                 data_string = " (address / opcode byte reserved 0x" + ((additional_data & (long)0xFFFFFFFF).Value).ToString("X8") + ")";
                             }
