@@ -167,22 +167,22 @@ namespace JalreRio.DALI.Constants
             {
                 // Fixed count that IsBF compares with NUM_BF_BITS. Changing it would stop IsBF
                 // matching.
-                number_of_bits = 8;
+                number_of_bits = NUM_BF_BITS;
                 return true;
             }
             else if (event_tag_ref == eDALIEventTag.RECEIVE_END_FF)
             {
-                number_of_bits = 16;
+                number_of_bits = NUM_FF_BITS;
                 return true;
             }
             else if (event_tag_ref == eDALIEventTag.RECEIVE_END_FF24)
             {
-                number_of_bits = 24;
+                number_of_bits = NUM_FF24_BITS;
                 return true;
             }
             else if (event_tag_ref == eDALIEventTag.RECEIVE_END_FF32)
             {
-                number_of_bits = 32;
+                number_of_bits = NUM_FF32_BITS;
                 return true;
             }
             else if (event_tag_ref == eDALIEventTag.RECEIVE_END_FE)
