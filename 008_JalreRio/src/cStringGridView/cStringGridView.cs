@@ -46,9 +46,9 @@ namespace JalreRio.cStringGridView
         //
         private float m_scale = 1f;
         //
-        private int m_header_height = 18;
-        private int m_row_height = 21;
-        private int m_text_offset_y = 4;
+        private int m_header_height = DEFAULT_HEADER_HEIGHT;
+        private int m_row_height = DEFAULT_ROW_HEIGHT;
+        private int m_text_offset_y = DEFAULT_TEXT_OFFSET_Y;
         //
         private bool m_auto_snap = false;
         // ------------------------------------------
@@ -243,9 +243,9 @@ namespace JalreRio.cStringGridView
         // content colors
         private SolidBrush background_fill = new SolidBrush(Color.White);
         // text fonts
-        private cGridCellFontStyle default_header_font_style = new cGridCellFontStyle(ContentAlignment.TopLeft, "Arial", 8f, FontStyle.Regular);
-        private cGridCellFontStyle default_content_font_style = new cGridCellFontStyle(ContentAlignment.TopLeft, "Arial", 8f, FontStyle.Regular);
-        private cGridCellFontStyle default_selected_content_font_style = new cGridCellFontStyle(ContentAlignment.TopLeft, "Arial", 8f, FontStyle.Regular);
+        private cGridCellFontStyle default_header_font_style = new cGridCellFontStyle(ContentAlignment.TopLeft, "Arial", cGridCellFontStyle.DEFAULT_FONT_SIZE, FontStyle.Regular);
+        private cGridCellFontStyle default_content_font_style = new cGridCellFontStyle(ContentAlignment.TopLeft, "Arial", cGridCellFontStyle.DEFAULT_FONT_SIZE, FontStyle.Regular);
+        private cGridCellFontStyle default_selected_content_font_style = new cGridCellFontStyle(ContentAlignment.TopLeft, "Arial", cGridCellFontStyle.DEFAULT_FONT_SIZE, FontStyle.Regular);
         // grid styles
         private cGridCellStyle default_header_style = new cGridCellStyle(Color.Black, Color.FromKnownColor(KnownColor.Control), Color.Black);
         private cGridCellStyle default_content_style = new cGridCellStyle();
@@ -1523,7 +1523,7 @@ namespace JalreRio.cStringGridView
         {
             public const float DEFAULT_FONT_SIZE = 8f;
 
-            public cGridCellFontStyle(ContentAlignment alignment, string font_name = "Arial", float font_size = 8f, FontStyle font_style = FontStyle.Regular)
+            public cGridCellFontStyle(ContentAlignment alignment, string font_name = "Arial", float font_size = DEFAULT_FONT_SIZE, FontStyle font_style = FontStyle.Regular)
             {
                 text_no_wrap = false;
                 text_alignment = alignment;
