@@ -54,9 +54,9 @@ namespace SupportLibrary.Bitmap
             // Alpha is inverted, so an opaque colour gives 0. That inverted value is scaled like a
             // channel and inverted back below.
             int alpha = 255 - c1.A;
-            // Example: c1.A 255 gives alpha 0, redSlope 0 and new_alpha 255. With c1.A 55 and
-            // factor 0.5, alpha is 200 and redSlope is 100.
-            float redSlope = alpha * factor > 255 ? 255 : alpha * factor;
+            // Example: c1.A 255 gives alpha 0, alphaFlat 0 and new_alpha 255. With c1.A 55 and
+            // factor 0.5, alpha is 200 and alphaFlat is 100.
+            float alphaFlat = alpha * factor > 255 ? 255 : alpha * factor;
             // Each channel is scaled by factor and capped at 255. Example: R 200 with factor 0.5
             // gives 100. The callers pass factors from 0 to 1, so the cap holds the range when a
             // factor goes above 1.
@@ -64,7 +64,7 @@ namespace SupportLibrary.Bitmap
             float greenFlat = c1.G * factor > 255 ? 255 : c1.G * factor;
             float blueFlat = c1.B * factor > 255 ? 255 : c1.B * factor;
             // The casts truncate toward zero, so 99.9 becomes 99.
-            int new_alpha = 255 - (int)redSlope;
+            int new_alpha = 255 - (int)alphaFlat;
             // The result is scaled by the pixel's own alpha using integer division. Example: 255 *
             // 128 / 255 = 128, and 100 * 128 / 255 = 50.
             new_alpha = new_alpha * org_alpha / 255;
@@ -209,10 +209,8 @@ namespace SupportLibrary.Bitmap
         /// <param name="replace_clip">Only pixels with x|y position inside of this clip rectangle are allowed to be replaced.</param>
         public static unsafe void ReplaceColorUnsafe2(System.Drawing.Bitmap bitmap, Color originalColor, Color replacementColor, Rectangle replace_clip)
         {
-            // s holds the hue and h holds the saturation. The comparison below uses them in that
-            // same pairing.
-            float s = originalColor.GetHue();
-            float h = originalColor.GetSaturation();
+            float hue = originalColor.GetHue();
+            float saturation = originalColor.GetSaturation();
 
             // Default Aply32BppPixelFormat for all pixelFormatSize == 4 bmp files
             // It does not matter which ImageLockMode we pass, it just needs Read and Write stuff now.
@@ -248,7 +246,7 @@ namespace SupportLibrary.Bitmap
 
                         // Hue and saturation must be exactly equal as floats. Pixels with the same
                         // hue and saturation but a different brightness still match.
-                        if (c.GetHue() == s && c.GetSaturation() == h)
+                        if (c.GetHue() == hue && c.GetSaturation() == saturation)
                         {
                             // Alpha doesnt need to match in this method
                             float brightness = c.GetBrightness();
@@ -283,9 +281,8 @@ namespace SupportLibrary.Bitmap
         /// <param name="replace_clip">Only pixels with x|y position inside of this clip rectangle are allowed to be replaced.</param>
         public static unsafe void ReplaceColorUnsafe2Red(System.Drawing.Bitmap bitmap, Color originalColor, Color replacementColor, Rectangle replace_clip)
         {
-            // s holds the hue and h holds the saturation.
-            float s = originalColor.GetHue();
-            float h = originalColor.GetSaturation();
+            float hue = originalColor.GetHue();
+            float saturation = originalColor.GetSaturation();
 
             // Default Aply32BppPixelFormat for all pixelFormatSize == 4 bmp files
             // It does not matter which ImageLockMode we pass, it just needs Read and Write stuff now.
@@ -320,7 +317,7 @@ namespace SupportLibrary.Bitmap
 
                         // The match rule is the same as the hue and saturation mode. Only the
                         // brightness factor below differs.
-                        if (c.GetHue() == s && c.GetSaturation() == h)
+                        if (c.GetHue() == hue && c.GetSaturation() == saturation)
                         {
                             // Alpha doesnt need to match in this method
                             float brightness = (float)(c.R) / 255.0f;
@@ -353,9 +350,8 @@ namespace SupportLibrary.Bitmap
         /// <param name="replace_clip">Only pixels with x|y position inside of this clip rectangle are allowed to be replaced.</param>
         public static unsafe void ReplaceColorUnsafe2Green(System.Drawing.Bitmap bitmap, Color originalColor, Color replacementColor, Rectangle replace_clip)
         {
-            // s holds the hue and h holds the saturation.
-            float s = originalColor.GetHue();
-            float h = originalColor.GetSaturation();
+            float hue = originalColor.GetHue();
+            float saturation = originalColor.GetSaturation();
 
             // Default Aply32BppPixelFormat for all pixelFormatSize == 4 bmp files
             // It does not matter which ImageLockMode we pass, it just needs Read and Write stuff now.
@@ -388,7 +384,7 @@ namespace SupportLibrary.Bitmap
                             c = Color.FromArgb(*(ptrCurrentPixel + 3), *(ptrCurrentPixel + 2), *(ptrCurrentPixel + 1), *(ptrCurrentPixel));
                         }
 
-                        if (c.GetHue() == s && c.GetSaturation() == h)
+                        if (c.GetHue() == hue && c.GetSaturation() == saturation)
                         {
                             // Alpha doesnt need to match in this method
                             float brightness = (float)(c.G) / 255.0f;
@@ -421,9 +417,8 @@ namespace SupportLibrary.Bitmap
         /// <param name="replace_clip">Only pixels with x|y position inside of this clip rectangle are allowed to be replaced.</param>
         public static unsafe void ReplaceColorUnsafe2Blue(System.Drawing.Bitmap bitmap, Color originalColor, Color replacementColor, Rectangle replace_clip)
         {
-            // s holds the hue and h holds the saturation.
-            float s = originalColor.GetHue();
-            float h = originalColor.GetSaturation();
+            float hue = originalColor.GetHue();
+            float saturation = originalColor.GetSaturation();
 
             // Default Aply32BppPixelFormat for all pixelFormatSize == 4 bmp files
             // It does not matter which ImageLockMode we pass, it just needs Read and Write stuff now.
@@ -456,7 +451,7 @@ namespace SupportLibrary.Bitmap
                             c = Color.FromArgb(*(ptrCurrentPixel + 3), *(ptrCurrentPixel + 2), *(ptrCurrentPixel + 1), *(ptrCurrentPixel));
                         }
 
-                        if (c.GetHue() == s && c.GetSaturation() == h)
+                        if (c.GetHue() == hue && c.GetSaturation() == saturation)
                         {
                             // Alpha doesnt need to match in this method
                             float brightness = (float)(c.B) / 255.0f;
