@@ -70,8 +70,7 @@ namespace SupportLibrary.Bitmap
             new_alpha = new_alpha * org_alpha / 255;
             // Color.FromArgb throws for values outside 0..255. The caps above keep the values
             // within that range for non-negative factors.
-            Color c2 = Color.FromArgb(new_alpha, (int)redFlat, (int)greenFlat, (int)blueFlat);
-            return c2;
+            return Color.FromArgb(new_alpha, (int)redFlat, (int)greenFlat, (int)blueFlat);
         }
 
         /// <summary>
@@ -320,7 +319,7 @@ namespace SupportLibrary.Bitmap
                         if (c.GetHue() == hue && c.GetSaturation() == saturation)
                         {
                             // Alpha doesnt need to match in this method
-                            float brightness = (float)(c.R) / 255.0f;
+                            float brightness = c.R / 255.0f;
                             // The factor is the pixel's red channel divided by 255. Example: R 128
                             // gives about 0.502.
                             Color cAdjusted = AdjustBrightness(replacementColor, brightness, c.A);
@@ -387,7 +386,7 @@ namespace SupportLibrary.Bitmap
                         if (c.GetHue() == hue && c.GetSaturation() == saturation)
                         {
                             // Alpha doesnt need to match in this method
-                            float brightness = (float)(c.G) / 255.0f;
+                            float brightness = c.G / 255.0f;
                             // The factor is the pixel's green channel divided by 255. Example: G
                             // 255 gives 1, so the replacement channels stay unchanged.
                             Color cAdjusted = AdjustBrightness(replacementColor, brightness, c.A);
@@ -454,7 +453,7 @@ namespace SupportLibrary.Bitmap
                         if (c.GetHue() == hue && c.GetSaturation() == saturation)
                         {
                             // Alpha doesnt need to match in this method
-                            float brightness = (float)(c.B) / 255.0f;
+                            float brightness = c.B / 255.0f;
                             // The factor is the pixel's blue channel divided by 255. Example: B 0
                             // gives 0, which makes every channel 0 and the alpha equal to the
                             // pixel's alpha.
