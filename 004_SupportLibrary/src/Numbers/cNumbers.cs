@@ -516,9 +516,9 @@ namespace SupportLibrary.Numbers
                     // Second value is an uint
                     else if (value2.GetType() == typeof(uint))
                     {
-                        // The cast to long is needed because int == uint promotes both to long in
-                        // any case. A negative int never equals a uint.
-                        return (val1 == (long)(uint)value2);
+                        // int == uint promotes both to long, so a negative int never equals a
+                        // uint.
+                        return (val1 == (uint)value2);
                     }
                     // Second value is an int
                     else if (value2.GetType() == typeof(int))
@@ -569,17 +569,17 @@ namespace SupportLibrary.Numbers
                     {
                         // A long compared with an unsigned type is true only for equal
                         // non-negative values.
-                        return (val1 == (long)(ulong)(byte)value2);
+                        return (val1 == (byte)value2);
                     }
                     // Second value is a ushort
                     else if (value2.GetType() == typeof(ushort))
                     {
-                        return (val1 == (long)(ulong)(ushort)value2);
+                        return (val1 == (ushort)value2);
                     }
                     // Second value is an uint
                     else if (value2.GetType() == typeof(uint))
                     {
-                        return (val1 == (long)(ulong)(uint)value2);
+                        return (val1 == (uint)value2);
                     }
                     // Second value is an int
                     else if (value2.GetType() == typeof(int))
