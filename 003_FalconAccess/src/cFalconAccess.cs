@@ -503,10 +503,10 @@ namespace FalconAccess
             {
                 // A single Int32 is wrapped in a one-element Int32 array, so callers always
                 // receive an array and never a scalar.
-                if (data.GetType() == typeof(Int32)) { Int32[] temp = new Int32[] { (Int32)data }; output = temp; }
+                if (data.GetType() == typeof(Int32)) { output = new Int32[] { (Int32)data }; }
                 else if (data.GetType() == typeof(byte))
                 {
-                    byte[] temp = new byte[] { (byte)data }; output = temp;
+                    output = new byte[] { (byte)data };
                 }
                 else if (data.GetType() == typeof(Int32[]))
                 {
@@ -851,10 +851,10 @@ namespace FalconAccess
             {
                 // The scalar is wrapped first. The Int32-array step below then converts it to
                 // bytes, so one Int32 of 0x105 ends up as { 0x05 }.
-                if (data.GetType() == typeof(Int32)) { Int32[] temp = new Int32[] { (Int32)data }; output = temp; }
+                if (data.GetType() == typeof(Int32)) { output = new Int32[] { (Int32)data }; }
                 else if (data.GetType() == typeof(byte))
                 {
-                    byte[] temp = new byte[] { (byte)data }; output = temp;
+                    output = new byte[] { (byte)data };
                 }
                 else { output = data; }
             }

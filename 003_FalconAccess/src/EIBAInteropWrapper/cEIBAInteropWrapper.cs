@@ -134,17 +134,15 @@ namespace FalconAccess.EIBAInteropWrapper
                 return null;
 
             object manager_instance,
-                connection_object,
-                ret_connection_object;
+                connection_object;
             try
             {
                 manager_instance = cReflection.CreateInstance(m_ConnectionManagerClass);
                 connection_object = cReflection.InvokeMethod("GetConnection", new object[] { "", 1 }, manager_instance);
-                ret_connection_object = connection_object;
             }
             catch (Exception) { return null; }
 
-            return ret_connection_object;
+            return connection_object;
         }
 
 
@@ -516,9 +514,7 @@ namespace FalconAccess.EIBAInteropWrapper
             {
                 // The data type is converted to the vendor enum before the call. The result of the
                 // read is returned as is.
-                object result = cReflection.InvokeMethod("Read", new object[] { object_index, property_id, GetEIBAPropertyDataType(property_data_type), start_index, num_elements }, property_access_class_instance);
-
-                ret_result = result;
+                ret_result = cReflection.InvokeMethod("Read", new object[] { object_index, property_id, GetEIBAPropertyDataType(property_data_type), start_index, num_elements }, property_access_class_instance);
             }
             catch (Exception) { return null; }
 
@@ -835,9 +831,7 @@ namespace FalconAccess.EIBAInteropWrapper
             object ret_result;
             try
             {
-                object ReadSync_result = cReflection.InvokeMethod("ReadSync", new object[] { group_address, GetEIBAPriority(priority), routing_count }, group_access_class_instance);
-                
-                ret_result = ReadSync_result;
+                ret_result = cReflection.InvokeMethod("ReadSync", new object[] { group_address, GetEIBAPriority(priority), routing_count }, group_access_class_instance);
             }
             catch (Exception) { return null; }
 
@@ -941,8 +935,7 @@ namespace FalconAccess.EIBAInteropWrapper
 
             try
             {
-                object result = cReflection.InvokeMethod("IndividualAddressRead", null, network_management_class_instance);
-                return result;
+                return cReflection.InvokeMethod("IndividualAddressRead", null, network_management_class_instance);
             }
             catch (Exception) { }
 
@@ -1009,9 +1002,7 @@ namespace FalconAccess.EIBAInteropWrapper
             object ret_result;
             try
             {
-                object result = cReflection.InvokeMethod("Read", new object[] { number_of_bytes_to_read, address }, memory_access_class_instance);
-
-                ret_result = result;
+                ret_result = cReflection.InvokeMethod("Read", new object[] { number_of_bytes_to_read, address }, memory_access_class_instance);
             }
             catch (Exception) { return null; }
 
