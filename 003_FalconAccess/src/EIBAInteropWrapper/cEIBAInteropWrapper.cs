@@ -469,11 +469,11 @@ namespace FalconAccess.EIBAInteropWrapper
 
             try
             {
-                object falcon_device = cReflection.CreateInstance(m_PropertyAccessClass);
-                cReflection.SetProperty("MaxRetries", max_retries, falcon_device);
-                cReflection.SetProperty("Connection", connection_instance, falcon_device);
+                object property_access_class_instance = cReflection.CreateInstance(m_PropertyAccessClass);
+                cReflection.SetProperty("MaxRetries", max_retries, property_access_class_instance);
+                cReflection.SetProperty("Connection", connection_instance, property_access_class_instance);
 
-                return falcon_device;
+                return property_access_class_instance;
             }
             catch { }
 
@@ -912,10 +912,10 @@ namespace FalconAccess.EIBAInteropWrapper
 
             try
             {
-                object falcon_device = cReflection.CreateInstance(m_NetworkManagementClass);
-                cReflection.SetProperty("Connection", connection_instance, falcon_device);
+                object network_management_class_instance = cReflection.CreateInstance(m_NetworkManagementClass);
+                cReflection.SetProperty("Connection", connection_instance, network_management_class_instance);
 
-                return falcon_device;
+                return network_management_class_instance;
             }
             catch { }
 
