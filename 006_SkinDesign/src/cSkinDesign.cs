@@ -1340,7 +1340,7 @@ namespace SkinDesign
                     // about half of each.
                     g.FillPath(Start, path);
                     // The stop brush's own alpha is replaced by StopAlpha, not multiplied with it.
-                    SolidBrush b1 = new SolidBrush(Color.FromArgb((int)StopAlpha, Stop.Color));
+                    SolidBrush b1 = new SolidBrush(Color.FromArgb(StopAlpha, Stop.Color));
                     g.FillPath(b1, path);
                     b1.Dispose();
                     path.Dispose();
@@ -1352,7 +1352,7 @@ namespace SkinDesign
                     {
                         GraphicsPath p = cSkinDesign.Rect(ClientRectangle);
                         g.FillPath(Start, p);
-                        SolidBrush b1 = new SolidBrush(Color.FromArgb((int)StopAlpha, Stop.Color));
+                        SolidBrush b1 = new SolidBrush(Color.FromArgb(StopAlpha, Stop.Color));
                         g.FillPath(b1, p);
                         b1.Dispose();
                         p.Dispose();
@@ -1435,8 +1435,8 @@ namespace SkinDesign
                 // colour stays translucent. Example: StartAlpha 150 with Start.A 255 gives 150,
                 // but with Start.A 128 gives 150*128/255 = 75. The product is at most 255*255, so
                 // the int math never overflows and the result always fits a byte.
-                byte StartAlpha2 = (byte)((((int)StartAlpha) * ((int)Start.A)) / 255);
-                byte StopAlpha2 = (byte)((((int)StopAlpha) * ((int)Stop.A)) / 255);
+                byte StartAlpha2 = (byte)((StartAlpha * Start.A) / 255);
+                byte StopAlpha2 = (byte)((StopAlpha * Stop.A) / 255);
 
                 if (vertical == false)
                 {
@@ -1465,7 +1465,7 @@ namespace SkinDesign
                         }
                         // The gradient is sized from the path bounds, so it runs from the start
                         // colour at one edge of the half to the stop colour at the other.
-                        LinearGradientBrush b1 = new LinearGradientBrush(path.GetBounds(), Color.FromArgb((int)StartAlpha2, Start), Color.FromArgb((int)StopAlpha2, Stop), LinearGradientMode.Horizontal);
+                        LinearGradientBrush b1 = new LinearGradientBrush(path.GetBounds(), Color.FromArgb(StartAlpha2, Start), Color.FromArgb(StopAlpha2, Stop), LinearGradientMode.Horizontal);
                         g.FillPath(b1, path);
                         b1.Dispose();
                         path.Dispose();
@@ -1473,7 +1473,7 @@ namespace SkinDesign
                     else if (complex_level == 1)
                     {
                         GraphicsPath p = cSkinDesign.Rect(ClientRectangle);
-                        LinearGradientBrush b1 = new LinearGradientBrush(p.GetBounds(), Color.FromArgb((int)StartAlpha2, Start), Color.FromArgb((int)StopAlpha2, Stop), LinearGradientMode.Horizontal);
+                        LinearGradientBrush b1 = new LinearGradientBrush(p.GetBounds(), Color.FromArgb(StartAlpha2, Start), Color.FromArgb(StopAlpha2, Stop), LinearGradientMode.Horizontal);
                         g.FillPath(b1, p);
                         b1.Dispose();
                         p.Dispose();
@@ -1501,7 +1501,7 @@ namespace SkinDesign
                                 path = cSkinDesign.OctaRect(ClientRectangle, mask.r1, mask.r2, mask.r3, mask.r4);
                             }
                         }
-                        LinearGradientBrush b1 = new LinearGradientBrush(path.GetBounds(), Color.FromArgb((int)StartAlpha2, Start), Color.FromArgb((int)StopAlpha2, Stop), LinearGradientMode.Vertical);
+                        LinearGradientBrush b1 = new LinearGradientBrush(path.GetBounds(), Color.FromArgb(StartAlpha2, Start), Color.FromArgb(StopAlpha2, Stop), LinearGradientMode.Vertical);
                         g.FillPath(b1, path);
                         b1.Dispose();
                         path.Dispose();
@@ -1509,7 +1509,7 @@ namespace SkinDesign
                     else if (complex_level == 1)
                     {
                         GraphicsPath p = cSkinDesign.Rect(ClientRectangle);
-                        LinearGradientBrush b1 = new LinearGradientBrush(p.GetBounds(), Color.FromArgb((int)StartAlpha2, Start), Color.FromArgb((int)StopAlpha2, Stop), LinearGradientMode.Vertical);
+                        LinearGradientBrush b1 = new LinearGradientBrush(p.GetBounds(), Color.FromArgb(StartAlpha2, Start), Color.FromArgb(StopAlpha2, Stop), LinearGradientMode.Vertical);
                         g.FillPath(b1, p);
                         b1.Dispose();
                         p.Dispose();
@@ -1659,7 +1659,7 @@ namespace SkinDesign
                                 path = cSkinDesign.OctaRect(r, r1, r2, r3, r4);
                             }
                         }
-                        LinearGradientBrush b1 = new LinearGradientBrush(path.GetBounds(), Color.FromArgb((int)StartAlpha2, StartColor), Color.FromArgb((int)StopAlpha2, StopColor), LineGradient);
+                        LinearGradientBrush b1 = new LinearGradientBrush(path.GetBounds(), Color.FromArgb(StartAlpha2, StartColor), Color.FromArgb(StopAlpha2, StopColor), LineGradient);
                         g.FillPath(b1, path);
                         b1.Dispose();
                         path.Dispose();
@@ -1674,8 +1674,8 @@ namespace SkinDesign
                         PathGradientBrush b = new PathGradientBrush(path);
                         
                         SetClip(g, ClientRectangle, CornerRadius, mask);
-                        b.CenterColor = Color.FromArgb((int)StartAlpha2, StartColor);
-                        b.SurroundColors = new Color[] { Color.FromArgb((int)StopAlpha2, StopColor) };
+                        b.CenterColor = Color.FromArgb(StartAlpha2, StartColor);
+                        b.SurroundColors = new Color[] { Color.FromArgb(StopAlpha2, StopColor) };
                         
                         // The same brush fills the path twice, which doubles how dense the corner
                         // glow looks.
@@ -1687,7 +1687,7 @@ namespace SkinDesign
                 else if (complex_level == 1)
                 {
                     GraphicsPath p = cSkinDesign.Rect(r);
-                    LinearGradientBrush b1 = new LinearGradientBrush(p.GetBounds(), Color.FromArgb((int)StartAlpha2, StartColor), Color.FromArgb((int)StopAlpha2, StopColor), LineGradient);
+                    LinearGradientBrush b1 = new LinearGradientBrush(p.GetBounds(), Color.FromArgb(StartAlpha2, StartColor), Color.FromArgb(StopAlpha2, StopColor), LineGradient);
                     g.FillPath(b1, p);
                     b1.Dispose();
                     p.Dispose();
@@ -1727,8 +1727,8 @@ namespace SkinDesign
 
                 // Same alpha scaling as the highlight: Alpha 255 with a glow colour of alpha 128
                 // gives 128, Alpha 64 gives 64*128/255 = 32 after integer division.
-                byte GlowAlphaStart =  (byte)((((int)Alpha) * ((int)GlowColorStart.A)) / 255);
-                byte GlowAlphaStop = (byte)((((int)Alpha) * ((int)GlowColorStop.A)) / 255);
+                byte GlowAlphaStart =  (byte)((Alpha * GlowColorStart.A) / 255);
+                byte GlowAlphaStop = (byte)((Alpha * GlowColorStop.A) / 255);
 
                 // Levels 0 to 2 all paint the two ellipses; only level 0 clips to the rounded
                 // outline, while 1 and 2 clip to a plain rectangle by passing radius 0.
@@ -1741,7 +1741,7 @@ namespace SkinDesign
                     b1.CenterColor = Color.FromArgb(GlowAlphaStop / 2, GlowColorStop);
                     b1.SurroundColors = new Color[] { Color.FromArgb(0, GlowColorStop) };
 
-                    b2.CenterColor = Color.FromArgb((int)GlowAlphaStart, GlowColorStart);
+                    b2.CenterColor = Color.FromArgb(GlowAlphaStart, GlowColorStart);
                     b2.SurroundColors = new Color[] { Color.FromArgb(0, GlowColorStart) };
 
                     // The outer ellipse is filled before the inner one so the stronger inner glow
@@ -1758,7 +1758,7 @@ namespace SkinDesign
                     b1.CenterColor = Color.FromArgb(GlowAlphaStop / 2, GlowColorStop);
                     b1.SurroundColors = new Color[] { Color.FromArgb(0, GlowColorStop) };
 
-                    b2.CenterColor = Color.FromArgb((int)GlowAlphaStart, GlowColorStart);
+                    b2.CenterColor = Color.FromArgb(GlowAlphaStart, GlowColorStart);
                     b2.SurroundColors = new Color[] { Color.FromArgb(0, GlowColorStart) };
 
                     g.FillPath(b1, path);
@@ -1773,7 +1773,7 @@ namespace SkinDesign
                     b1.CenterColor = Color.FromArgb(GlowAlphaStop / 2, GlowColorStop);
                     b1.SurroundColors = new Color[] { Color.FromArgb(0, GlowColorStop) };
 
-                    b2.CenterColor = Color.FromArgb((int)GlowAlphaStart, GlowColorStart);
+                    b2.CenterColor = Color.FromArgb(GlowAlphaStart, GlowColorStart);
                     b2.SurroundColors = new Color[] { Color.FromArgb(0, GlowColorStart) };
 
                     g.FillPath(b1, path);
@@ -1783,7 +1783,7 @@ namespace SkinDesign
                 }
                 else if (cSkinDesign.complex_level == 3)
                 {
-                    LinearGradientBrush b3 = new LinearGradientBrush(new Point(0, ClientRectangle.Top), new Point(0, ClientRectangle.Bottom), Color.FromArgb(0, GlowColorStop), Color.FromArgb((int)GlowAlphaStart, GlowColorStart));
+                    LinearGradientBrush b3 = new LinearGradientBrush(new Point(0, ClientRectangle.Top), new Point(0, ClientRectangle.Bottom), Color.FromArgb(0, GlowColorStop), Color.FromArgb(GlowAlphaStart, GlowColorStart));
                     g.FillRectangle(b3, ClientRectangle);
                     b3.Dispose();
                 }
@@ -1813,8 +1813,8 @@ namespace SkinDesign
             // the same at every level.
             if (ClientRectangle.Width > 0 && ClientRectangle.Height > 0)
             {
-                byte GlowAlphaStart = (byte)((((int)Alpha) * ((int)GlowColorStart.A)) / 255);
-                byte GlowAlphaStop = (byte)((((int)Alpha) * ((int)GlowColorStop.A)) / 255);
+                byte GlowAlphaStart = (byte)((Alpha * GlowColorStart.A) / 255);
+                byte GlowAlphaStop = (byte)((Alpha * GlowColorStop.A) / 255);
 
                 if (cSkinDesign.complex_level == 0)
                 {
@@ -1824,7 +1824,7 @@ namespace SkinDesign
                     // back to its first colour.
                     LinearGradientBrush b2 = new LinearGradientBrush(new Point(0, ClientRectangle.Top),
                                                                      new Point(0, ClientRectangle.Bottom + 1),
-                                                                     Color.FromArgb(GlowAlphaStop / 3, GlowColorStop), Color.FromArgb((int)GlowAlphaStart, GlowColorStart));
+                                                                     Color.FromArgb(GlowAlphaStop / 3, GlowColorStop), Color.FromArgb(GlowAlphaStart, GlowColorStart));
                     
                     g.FillRectangle(b2, ClientRectangle);
                     b2.Dispose();
@@ -1835,7 +1835,7 @@ namespace SkinDesign
                     SetClip(g, ClientRectangle, 0, mask);
                     LinearGradientBrush b2 = new LinearGradientBrush(new Point(0, ClientRectangle.Top),
                                                                      new Point(0, ClientRectangle.Bottom + 1), 
-                                                                     Color.FromArgb(GlowAlphaStop / 3, GlowColorStop), Color.FromArgb((int)GlowAlphaStart, GlowColorStart));
+                                                                     Color.FromArgb(GlowAlphaStop / 3, GlowColorStop), Color.FromArgb(GlowAlphaStart, GlowColorStart));
                     
                     g.FillRectangle(b2, ClientRectangle);
                     b2.Dispose();
@@ -1845,7 +1845,7 @@ namespace SkinDesign
                 {
                     LinearGradientBrush b2 = new LinearGradientBrush(new Point(0, ClientRectangle.Top),
                                                                      new Point(0, ClientRectangle.Bottom + 1),
-                                                                     Color.FromArgb(GlowAlphaStop / 3, GlowColorStop), Color.FromArgb((int)GlowAlphaStart, GlowColorStart));
+                                                                     Color.FromArgb(GlowAlphaStop / 3, GlowColorStop), Color.FromArgb(GlowAlphaStart, GlowColorStart));
                     g.FillRectangle(b2, ClientRectangle);
                     b2.Dispose();
                 }
@@ -1881,8 +1881,8 @@ namespace SkinDesign
                 PathGradientBrush b1 = new PathGradientBrush(path);
                 PathGradientBrush b2 = new PathGradientBrush(path2);
 
-                byte GlowAlphaStart = (byte)((((int)Alpha) * ((int)GlowColorStart.A)) / 255);
-                byte GlowAlphaStop = (byte)((((int)Alpha) * ((int)GlowColorStop.A)) / 255);
+                byte GlowAlphaStart = (byte)((Alpha * GlowColorStart.A) / 255);
+                byte GlowAlphaStop = (byte)((Alpha * GlowColorStop.A) / 255);
 
                 if (cSkinDesign.complex_level == 0)
                 {
@@ -1894,7 +1894,7 @@ namespace SkinDesign
                     b1.CenterColor = Color.FromArgb(GlowAlphaStop, GlowColorStop);
                     b1.SurroundColors = new Color[] { Color.FromArgb(GlowAlphaStop / 4, GlowColorStop) };
 
-                    b2.CenterColor = Color.FromArgb((int)GlowAlphaStart, GlowColorStart);
+                    b2.CenterColor = Color.FromArgb(GlowAlphaStart, GlowColorStart);
                     b2.SurroundColors = new Color[] { Color.FromArgb(GlowAlphaStart / 4, GlowColorStart) };
 
                     // Outer rectangle first, so the inner start-colour gradient lies over it.
@@ -1910,7 +1910,7 @@ namespace SkinDesign
                     b1.CenterColor = Color.FromArgb(GlowAlphaStop / 2, GlowColorStop);
                     b1.SurroundColors = new Color[] { Color.FromArgb(GlowAlphaStop / 4, GlowColorStop) };
 
-                    b2.CenterColor = Color.FromArgb((int)GlowAlphaStart, GlowColorStart);
+                    b2.CenterColor = Color.FromArgb(GlowAlphaStart, GlowColorStart);
                     b2.SurroundColors = new Color[] { Color.FromArgb(GlowAlphaStart / 4, GlowColorStart) };
 
                     g.FillPath(b1, path);
@@ -1924,7 +1924,7 @@ namespace SkinDesign
                     b1.CenterColor = Color.FromArgb(GlowAlphaStop / 2, GlowColorStop);
                     b1.SurroundColors = new Color[] { Color.FromArgb(0, GlowColorStop) };
 
-                    b2.CenterColor = Color.FromArgb((int)GlowAlphaStart, GlowColorStart);
+                    b2.CenterColor = Color.FromArgb(GlowAlphaStart, GlowColorStart);
                     b2.SurroundColors = new Color[] { Color.FromArgb(0, GlowColorStart) };
 
                     g.FillPath(b1, path);
@@ -1954,7 +1954,7 @@ namespace SkinDesign
         {
             if (ClientRectangle.Width > 0 && ClientRectangle.Height > 0)
             {
-                byte GlowAlphaStart = (byte)((((int)Alpha) * ((int)GlowColorStart.A)) / 255);
+                byte GlowAlphaStart = (byte)((Alpha * GlowColorStart.A) / 255);
 
                 // complex_level is one of 0 to 3 in normal use, so this test passes at every
                 // setting. A level above 3 would skip the bar.
@@ -1969,11 +1969,11 @@ namespace SkinDesign
                         {
                             // The stop colour is used at zero alpha only, so only its RGB affects
                             // the faded end.
-                            b2 = new LinearGradientBrush(new Point(ClientRectangle.Left, 0), new Point(ClientRectangle.Right, 0), Color.FromArgb(0, GlowColorStop), Color.FromArgb((int)GlowAlphaStart, GlowColorStart));
+                            b2 = new LinearGradientBrush(new Point(ClientRectangle.Left, 0), new Point(ClientRectangle.Right, 0), Color.FromArgb(0, GlowColorStop), Color.FromArgb(GlowAlphaStart, GlowColorStart));
                         }
                         else
                         {
-                            b2 = new LinearGradientBrush(new Point(0, ClientRectangle.Top), new Point(0, ClientRectangle.Bottom), Color.FromArgb(0, GlowColorStop), Color.FromArgb((int)GlowAlphaStart, GlowColorStart));
+                            b2 = new LinearGradientBrush(new Point(0, ClientRectangle.Top), new Point(0, ClientRectangle.Bottom), Color.FromArgb(0, GlowColorStop), Color.FromArgb(GlowAlphaStart, GlowColorStart));
                         }
                     }
                     else
@@ -1983,11 +1983,11 @@ namespace SkinDesign
                             // With invert the bar starts at full alpha and fades out. The end
                             // point is one pixel past the edge so the gradient does not wrap on
                             // the last column or row.
-                            b2 = new LinearGradientBrush(new Point(ClientRectangle.Left, 0), new Point(ClientRectangle.Right + 1, 0), Color.FromArgb((int)GlowAlphaStart, GlowColorStart), Color.FromArgb(0, GlowColorStop));
+                            b2 = new LinearGradientBrush(new Point(ClientRectangle.Left, 0), new Point(ClientRectangle.Right + 1, 0), Color.FromArgb(GlowAlphaStart, GlowColorStart), Color.FromArgb(0, GlowColorStop));
                         }
                         else
                         {
-                            b2 = new LinearGradientBrush(new Point(0, ClientRectangle.Top), new Point(0, ClientRectangle.Bottom + 1), Color.FromArgb((int)GlowAlphaStart, GlowColorStart), Color.FromArgb(0, GlowColorStop));
+                            b2 = new LinearGradientBrush(new Point(0, ClientRectangle.Top), new Point(0, ClientRectangle.Bottom + 1), Color.FromArgb(GlowAlphaStart, GlowColorStart), Color.FromArgb(0, GlowColorStop));
                         }
                     }
                     g.FillRectangle(b2, ClientRectangle);
