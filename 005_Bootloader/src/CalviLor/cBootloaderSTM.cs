@@ -482,7 +482,7 @@ namespace Bootloader.CalviLor
                                     {
                                         // Example: page 3 with 256-byte pages gives 0x08000000 +
                                         // 768 = 0x08000300.
-                                        int addr = FLASH_MEMORY_BASE_ADDRESS + (int)(m_page_cnt * m_page_size);
+                                        int addr = FLASH_MEMORY_BASE_ADDRESS + m_page_cnt * m_page_size;
 
                                         out_data = new List<byte>();
 
@@ -511,7 +511,7 @@ namespace Bootloader.CalviLor
                                     {
                                         if (result && m_download_active && !m_try_abort)
                                         {
-                                            int addr = FLASH_MEMORY_BASE_ADDRESS + (int)(m_page_cnt * m_page_size);
+                                            int addr = FLASH_MEMORY_BASE_ADDRESS + m_page_cnt * m_page_size;
 
                                             out_data = new List<byte>();
 
@@ -738,7 +738,7 @@ namespace Bootloader.CalviLor
 
             cTime.eDeltaFormat format = cTime.eDeltaFormat.msec10;
             long waitForAckLongTimeout = 60000;
-            long timestamp_start = cTime.GetNow((cTime.eDeltaFormat)format);
+            long timestamp_start = cTime.GetNow(format);
 
             do
             {
@@ -762,7 +762,7 @@ namespace Bootloader.CalviLor
                     }
                 }
 
-                if (cTime.GetDelta((cTime.eDeltaFormat)format, timestamp_start) > waitForAckLongTimeout)
+                if (cTime.GetDelta(format, timestamp_start) > waitForAckLongTimeout)
                 {//Timeout
                     break;
                 }
@@ -780,7 +780,7 @@ namespace Bootloader.CalviLor
 
             cTime.eDeltaFormat format = cTime.eDeltaFormat.msec10;
             long waitForAckTimeout = 2000;
-            long timestamp_start = cTime.GetNow((cTime.eDeltaFormat)format);
+            long timestamp_start = cTime.GetNow(format);
 
             do
             {
@@ -804,7 +804,7 @@ namespace Bootloader.CalviLor
                     }
                 }
 
-                if (cTime.GetDelta((cTime.eDeltaFormat)format, timestamp_start) > waitForAckTimeout)
+                if (cTime.GetDelta(format, timestamp_start) > waitForAckTimeout)
                 {//Timeout
                     break;
                 }
@@ -822,7 +822,7 @@ namespace Bootloader.CalviLor
 
             cTime.eDeltaFormat format = cTime.eDeltaFormat.msec10;
             long waitForAckTimeout = 2000;
-            long timestamp_start = cTime.GetNow((cTime.eDeltaFormat)format);
+            long timestamp_start = cTime.GetNow(format);
 
             int expectedNumberOfBytes = 0;
 
@@ -842,7 +842,7 @@ namespace Bootloader.CalviLor
                     }
                 }
 
-                if (cTime.GetDelta((cTime.eDeltaFormat)format, timestamp_start) > waitForAckTimeout)
+                if (cTime.GetDelta(format, timestamp_start) > waitForAckTimeout)
                 {//Timeout
                     break;
                 }
@@ -863,7 +863,7 @@ namespace Bootloader.CalviLor
 
             cTime.eDeltaFormat format = cTime.eDeltaFormat.msec10;
             long waitForAckTimeout = 2000;
-            long timestamp_start = cTime.GetNow((cTime.eDeltaFormat)format);
+            long timestamp_start = cTime.GetNow(format);
 
             do
             {
@@ -883,7 +883,7 @@ namespace Bootloader.CalviLor
                     }
                 }
 
-                if (cTime.GetDelta((cTime.eDeltaFormat)format, timestamp_start) > waitForAckTimeout)
+                if (cTime.GetDelta(format, timestamp_start) > waitForAckTimeout)
                 {//Timeout
                     break;
                 }
