@@ -389,8 +389,8 @@ namespace Bootloader.CalviLor
                                     // code. 0x43 and 0x44 are the ERASE and EXTENDEDERASE codes.
                                     for (int i = 1; i < out_data.Count; i++)
                                     {
-                                        if (out_data[i] == 0x43) erase_allowed = true;
-                                        if (out_data[i] == 0x44) extended_erase_allowed = true;
+                                        if (out_data[i] == (byte)eSTMCommand.ERASE) erase_allowed = true;
+                                        if (out_data[i] == (byte)eSTMCommand.EXTENDEDERASE) extended_erase_allowed = true;
                                     }
                                 }
                                 catch
