@@ -307,31 +307,31 @@ namespace QuameRel
       {
         if (bl != null)
         {
-          int number_of_active_bootloader_instances = 0;
-          int repeat_count_total = 0;
-          int repeat_id = 0;
+          int step = 0;
+          int num_download_cycles = 0;
+          int max_step = 0;
           int this_bootloader_action_total_percent = 0;
-          int this_bootloader_progress_in_percent = 0;
-          if (!bl.IsActive(ref number_of_active_bootloader_instances, ref repeat_id, ref this_bootloader_progress_in_percent, ref repeat_count_total))
+          int download_cycle = 0;
+          if (!bl.IsActive(ref step, ref max_step, ref download_cycle, ref num_download_cycles))
           {
             this_bootloader_action_total_percent = 100;
           }
           else
           {
             active_update = true;
-            // Guards the division: repeat_id must be above zero and progress must be below the
-            // repeat count. This also implies repeat_count_total is positive. Anything else is
-            // shown as 100.
-            if (this_bootloader_progress_in_percent < repeat_count_total &&
-              repeat_id > 0)
+            // Guards the division: max_step must be above zero and the download cycle must be
+            // below the cycle count. This also implies num_download_cycles is positive. Anything
+            // else is shown as 100.
+            if (download_cycle < num_download_cycles &&
+              max_step > 0)
             {
               // Progress for one bootloader is the finished repeats as a share of the total, plus
-              // a share of the current repeat. Example: progress 1 of 4 repeats, 2 active
-              // instances, repeat_id 4 gives 100*1/4 + (100/4)*2/4 = 25 + 12 = 37. Integer
+              // a share of the current repeat. Example: download cycle 1 of 4 cycles, step 2,
+              // max_step 4 gives 100*1/4 + (100/4)*2/4 = 25 + 12 = 37. Integer
               // division truncates every term.
               this_bootloader_action_total_percent =
-                (100 * this_bootloader_progress_in_percent / repeat_count_total)
-                + (100 / repeat_count_total) * number_of_active_bootloader_instances / repeat_id;
+                (100 * download_cycle / num_download_cycles)
+                + (100 / num_download_cycles) * step / max_step;
             }
             else
             {
