@@ -147,10 +147,9 @@ namespace BravilixLab_Updater {
         }
 
         private void UpdateStatusCallback(string str) {
-            Bootloader.dUpdate sdel = new Bootloader.dUpdate(UpdateStatus);
             // The bootloader reports from its own thread. Invoke runs UpdateStatus on the UI
             // thread and blocks the caller until the text is set.
-            this.Invoke(sdel, new object[] { str });
+            this.Invoke(new Bootloader.dUpdate(UpdateStatus), new object[] { str });
         }
 
         private void UpdateStatus(string str) {

@@ -242,8 +242,7 @@ namespace SequencesDLLInterface.Sequences
                     {
                         try
                         {
-                            ThreadStart Test = new ThreadStart(TestThread);
-                            thread_Testsequence = new Thread(Test);
+                            thread_Testsequence = new Thread(new ThreadStart(TestThread));
                             // The invariant culture keeps number and text formatting inside the
                             // test the same whatever the host's culture is.
                             thread_Testsequence.CurrentCulture = CultureInfo.InvariantCulture;

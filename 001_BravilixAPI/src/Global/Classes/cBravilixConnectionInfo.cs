@@ -58,8 +58,7 @@ namespace BravilixAPI
 
         public cBravilixConnectionInfo GetCopy()
         {
-            cBravilixConnectionInfo connection = new cBravilixConnectionInfo(m_physical_layer_type, m_host_id, m_device_type, m_device_comport_name, m_device_comport_in_use, m_device_is_active);
-            return connection;
+            return new cBravilixConnectionInfo(m_physical_layer_type, m_host_id, m_device_type, m_device_comport_name, m_device_comport_in_use, m_device_is_active);
         }
 
         public string GetName()
