@@ -211,11 +211,11 @@ namespace SequencesDLLInterface.Sequences
             {
                 // Every subtest runs even after one has failed. A single failure marks the parent
                 // as failed.
-                foreach (aTestsequence Temp in subtests)
+                foreach (aTestsequence subtest in subtests)
                 {
                     // current_subtest is kept so that Abort can forward to the running subtest. It
                     // still points at the last subtest after the loop ends.
-                    current_subtest = Temp;
+                    current_subtest = subtest;
                     if (!current_subtest.StartTest())
                     {
                         test_state.test_passed = false;
@@ -326,17 +326,17 @@ namespace SequencesDLLInterface.Sequences
 
             // Uses the comment of the first skip entry. If none exists, an empty comment is
             // reported. test_passed stays true, so a skipped test counts as passed.
-            string Object = "";
+            string modify_comment = "";
             for (int i = 0; i < m_current_modifier.Count; i++)
             {
                 if ((m_current_modifier[i].m_skip.HasValue) &&
                     (m_current_modifier[i].m_skip == true))
                 {
-                    Object = m_current_modifier[i].m_modify_comment;
+                    modify_comment = m_current_modifier[i].m_modify_comment;
                     break;
                 }
             }
-            mySequenceControl.MessageEventTestResultSkip(Object);
+            mySequenceControl.MessageEventTestResultSkip(modify_comment);
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace SequencesDLLInterface.Sequences
         {
             mySequenceControl.MessageEventTest(m_dll_version, m_part, m_chapter, m_name);
 
-            string Object = "";
+            string modify_comment = "";
             // This searches from the end, so the comment of the most recently added replace entry
             // is reported. test_passed stays true here as well.
             for (int i = m_current_modifier.Count - 1; i >= 0; i--)
@@ -354,11 +354,11 @@ namespace SequencesDLLInterface.Sequences
                 if ((m_current_modifier[i].m_replace.HasValue) &&
                     (m_current_modifier[i].m_replace == true))
                 {
-                    Object = m_current_modifier[i].m_modify_comment;
+                    modify_comment = m_current_modifier[i].m_modify_comment;
                     break;
                 }
             }
-            mySequenceControl.MessageEventTestResultReplace(Object);
+            mySequenceControl.MessageEventTestResultReplace(modify_comment);
         }
 
         /// <summary>
@@ -371,18 +371,18 @@ namespace SequencesDLLInterface.Sequences
             // An insufficiently specified test always counts as failed.
             test_state.test_passed = false;
 
-            string Object = "";
+            string modify_comment = "";
             // Uses the comment of the first matching entry, as SkipTest does.
             for (int i = 0; i < m_current_modifier.Count; i++)
             {
                 if ((m_current_modifier[i].m_insufficient_specified.HasValue) &&
                     (m_current_modifier[i].m_insufficient_specified == true))
                 {
-                    Object = m_current_modifier[i].m_modify_comment;
+                    modify_comment = m_current_modifier[i].m_modify_comment;
                     break;
                 }
             }
-            mySequenceControl.MessageEventTestResultInsufficientSpecified(Object);
+            mySequenceControl.MessageEventTestResultInsufficientSpecified(modify_comment);
         }
 
         /// <summary>
@@ -509,9 +509,9 @@ namespace SequencesDLLInterface.Sequences
         public bool IsSkipped()
         {
             // Any one entry that is true is enough to skip the test.
-            foreach (cTestModifier Temp in m_current_modifier)
+            foreach (cTestModifier modifier in m_current_modifier)
             {
-                if ((Temp.m_skip.HasValue) && (Temp.m_skip == true))
+                if ((modifier.m_skip.HasValue) && (modifier.m_skip == true))
                 {
                     return true;
                 }
@@ -536,9 +536,9 @@ namespace SequencesDLLInterface.Sequences
         /// <returns>Flag, ob ersetzt wird</returns>
         public bool IsReplaced()
         {
-            foreach (cTestModifier Temp in m_current_modifier)
+            foreach (cTestModifier modifier in m_current_modifier)
             {
-                if ((Temp.m_replace.HasValue) && (Temp.m_replace == true))
+                if ((modifier.m_replace.HasValue) && (modifier.m_replace == true))
                 {
                     return true;
                 }
@@ -563,9 +563,9 @@ namespace SequencesDLLInterface.Sequences
         /// <returns>Flag, ob unzureichend definiert ist</returns>
         public bool IsInsufficientSpecified()
         {
-            foreach (cTestModifier Temp in m_current_modifier)
+            foreach (cTestModifier modifier in m_current_modifier)
             {
-                if ((Temp.m_insufficient_specified.HasValue) && (Temp.m_insufficient_specified == true))
+                if ((modifier.m_insufficient_specified.HasValue) && (modifier.m_insufficient_specified == true))
                 {
                     return true;
                 }
