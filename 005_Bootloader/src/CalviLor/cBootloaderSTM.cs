@@ -821,7 +821,7 @@ namespace Bootloader.CalviLor
             bool retval = false;
 
             cTime.eDeltaFormat format = cTime.eDeltaFormat.msec10;
-            long waitForAckTimeout = 2000;
+            long waitForDataTimeout = 2000;
             long timestamp_start = cTime.GetNow(format);
 
             int expectedNumberOfBytes = 0;
@@ -842,7 +842,7 @@ namespace Bootloader.CalviLor
                     }
                 }
 
-                if (cTime.GetDelta(format, timestamp_start) > waitForAckTimeout)
+                if (cTime.GetDelta(format, timestamp_start) > waitForDataTimeout)
                 {//Timeout
                     break;
                 }
@@ -862,7 +862,7 @@ namespace Bootloader.CalviLor
             bool retval = false;
 
             cTime.eDeltaFormat format = cTime.eDeltaFormat.msec10;
-            long waitForAckTimeout = 2000;
+            long waitForDataTimeout = 2000;
             long timestamp_start = cTime.GetNow(format);
 
             do
@@ -883,7 +883,7 @@ namespace Bootloader.CalviLor
                     }
                 }
 
-                if (cTime.GetDelta(format, timestamp_start) > waitForAckTimeout)
+                if (cTime.GetDelta(format, timestamp_start) > waitForDataTimeout)
                 {//Timeout
                     break;
                 }
