@@ -315,8 +315,7 @@ namespace JalreRio.Bravilix.GearsDefines
 
             // List elements are parsed from a copy when the caller keeps its data, so each
             // element consumes its bytes and the loop ends.
-            if ((list != null) && !remove_data && t.IsGenericType &&
-                (t.GetGenericTypeDefinition() == typeof(List<>)))
+            if ((list != null) && !remove_data)
             {
                 list = new List<byte>(list);
                 remove_data = true;
