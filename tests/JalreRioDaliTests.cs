@@ -101,6 +101,14 @@ namespace Tests
         }
 
         [Fact]
+        public void CommandKeepsItsSixteenBitAddressThroughAnElement()
+        {
+            var command = new cCommandElement3(eDALICommand3.IDENTIFY_DEVICE, null, new cAddressInformation3(eDeviceAddressType.VALUE, 0x1234, true));
+            cCommandElement3 restored = cCommandElement3.GetCommandElementFromElement(cCommandElement3.GetElementFromCommandElement(command).Value);
+            Assert.Equal("address byte = 0x12 / instance byte = 0x34", restored.m_address_info.ToString());
+        }
+
+        [Fact]
         public void IsExceptionFollowsTheCommandsAnswerRange()
         {
             var query = new cCommandElement4(eDALICommand4.QUERY_INSTANCE_TYPE, null);
@@ -109,6 +117,7 @@ namespace Tests
             Assert.True(cDALIHelper.IsException(query, null));
             Assert.True(cDALIHelper.IsException(query, cDALIAnswer.DALI_FRAMING_ERROR));
             Assert.True(cDALIHelper.IsException(query, cDALIAnswer.TEST_SYSTEM_INTERFACE_ERROR));
+            Assert.False(cDALIHelper.IsException(new cCommandElement2(eDALICommand2.QUERY_SCENE_LEVEL_3, null), 3));
 
             // A yes/no query may stay silent (NO) but must not answer anything but YES.
             var yes_no = new cCommandElement4(eDALICommand4.QUERY_INSTANCE_ENABLED, null);

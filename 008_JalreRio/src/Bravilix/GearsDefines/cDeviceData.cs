@@ -142,8 +142,8 @@ namespace JalreRio.Bravilix.GearsDefines
 
                         if (list.Count >= min_total_length)
                         {
-                            // Read again with the caller's removal flag once the full length is
-                            // known to be present, so a short buffer leaves the list unchanged.
+                            // Read again, from a copy when the caller keeps its list, once the full
+                            // length is known to be present, so a short buffer leaves the list unchanged.
                             List<byte> source = remove_data ? list : new List<byte>(list);
                             data_type = cDeviceDataType.FromBytes(source, true);
                             

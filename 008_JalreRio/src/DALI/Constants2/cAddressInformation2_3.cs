@@ -754,7 +754,7 @@ namespace JalreRio.DALI.Constants2
 
         /// <summary>
         /// Writes under the same keys as cAddressInformation2, so either class can read what the
-        /// other stored. Only the type and the value are written.
+        /// other stored. The type and the value are written, and the 16-bit flag when it is set.
         /// </summary>
         static public List<JalreRio.TimeElement.sData> GetDataAddressInformation(cAddressInformation3 address_info)
         {
@@ -772,6 +772,10 @@ namespace JalreRio.DALI.Constants2
             if (address_info.m_device_address_value.HasValue == true)
             {
                 data_list.Add(new JalreRio.TimeElement.sData("Command address info device address value", address_info.m_device_address_value));
+            }
+            if (address_info.m_value_as_16bit == true)
+            {
+                data_list.Add(new JalreRio.TimeElement.sData("Command address info device address value as 16 bit", address_info.m_value_as_16bit));
             }
 
             return data_list;
@@ -796,9 +800,10 @@ namespace JalreRio.DALI.Constants2
 
                 if (flag_1 == true || flag_2 == true)
                 {
-                    // Built through the internal constructor, so the 16-bit flag stays false and a
-                    // restored VALUE is read in the 8-bit form.
+                    // Built through the internal constructor. The 16-bit flag stays false unless
+                    // it was stored.
                     cAddressInformation3 ai = new cAddressInformation3();
+                    element.GetData<bool>("Command address info device address value as 16 bit", ref ai.m_value_as_16bit);
 
                     if (flag_1 == true)
                     {

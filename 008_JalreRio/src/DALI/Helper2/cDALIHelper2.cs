@@ -706,8 +706,6 @@ namespace JalreRio.DALI.Helper2
                 case eDALICommand2.QUERY_SCENE_LEVEL_13:
                 case eDALICommand2.QUERY_SCENE_LEVEL_14:
                 case eDALICommand2.QUERY_SCENE_LEVEL_15:
-                    // The scene-level queries set no is_query flag, unlike the other queries. A
-                    // reused meta object therefore keeps whatever is_query value it had before.
                     meta_info.use_additional_data = false;
                     meta_info.additional_data_min = null;
                     meta_info.additional_data_max = null;
@@ -719,6 +717,8 @@ namespace JalreRio.DALI.Helper2
                     meta_info.use_dtr2 = false;
                     meta_info.use_enable_device_type = false;
                     meta_info.device_type = null;
+                    meta_info.is_query = true;
+                    meta_info.use_yes_no_query_answer = false;
                     break;
 
                 case eDALICommand2.QUERY_GROUPS_0_7:

@@ -53,11 +53,7 @@ namespace JalreRio.Tag.Defines
         public const string GearsReceiverEd1TimingsOk = "Gears Receiver Ed1 bit timings ok";
         public const string TransmitterEd1TimingsOk     = "Transmitter Ed1 bit timings ok";
         public const string ReceiverEd2TimingsOk        = "Receiver Ed2 bit timings ok";
-        /// <summary>
-        /// This key has the same text as GearsReceiverEd1TimingsOk, so the two cannot be told apart
-        /// by key.
-        /// </summary>
-        public const string GearsReceiverEd2TimingsOk = "Gears Receiver Ed1 bit timings ok";
+        public const string GearsReceiverEd2TimingsOk = "Gears Receiver Ed2 bit timings ok";
         public const string TransmitterEd2TimingsOk     = "Transmitter Ed2 bit timings ok";
         public const string MultiTransmitterEd2TimingsOk= "Multi Master Transmitter Ed2 bit timings ok";
         public const string BitTimeViolationEventTime   = "Bit time violation event time";
